@@ -1,0 +1,2215 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Diagnostics;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.Xml;
+using System.Xml.XPath;
+using System.Linq;
+using Microsoft.Win32;
+using System.IO.Compression;
+
+using ExitLib;
+using System.Windows.Forms;
+using System.Drawing;
+
+
+namespace ValdaTra
+{
+    public partial class BBTool : Form
+    {
+        /// <summary>
+        /// Login is only attempted while a device is connected; otherwise the click does nothing.
+        /// </summary>
+        private void btnDeviceLogin_Click(object sender, EventArgs e)
+        {
+            if (p.isdeviceconnected==true)
+            {
+                p.Devicelogin(txtDevicePassword.Text);
+            }
+        }
+
+        /// <summary>
+        /// The button caption is the mode switch. "Disconnect" drops the link. Any other caption
+        /// restarts the connection, but only when no device is connected.
+        /// </summary>
+        private void btnDisconnect_Click(object sender, EventArgs e)
+        {
+            if (btnDisconnect.Text == "Disconnect")
+            {
+                p.Disconnect("btnDisconnect_Click");
+            }
+            else
+            {
+                if (p.isdeviceconnected == false)
+                {
+                    p.Start();
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Runs the queued install list in EFI.installbarfile. With UseIgnoreList set, it first
+        /// reads the chosen keep/ignore list, deletes device apps that are not kept, and then
+        /// installs each listed file in order. If the list file is absent, nothing happens at all,
+        /// not even the timer update.
+        /// </summary>
+        async Task installbarfiles(bool upgradeonly,bool smartradioos,bool testmode,bool UseIgnoreList,string listname)
+        {
+            if (System.IO.File.Exists(EFI.installbarfile))
+            {
+                DateTime Started;
+                // An empty listname falls back to the saved InstallerList setting. "(Default)"
+                // maps to the file with no suffix, and any other name becomes "-name". For
+                // example, "Lang" maps to DBBTDeleteIgnoreList-Lang.txt. This has to match
+                // GetListFileName, or the installer and the list manager would edit different
+                // files.
+                if (UseIgnoreList)
+                {
+                    if (listname == "")
+                    {
+                        listname = ValdaTra.Properties.Settings.Default.InstallerList;
+                    }    
+                    if (listname == "(Default)")
+                    {
+                        listname = "";
+                    }
+                    else
+                    {
+                        listname = "-" + listname;
+                    }
+                    SetStatus("Checking Apps....");
+
+                    Started = DateTime.Now;
+                    List<String> AppList = new List<string>();
+                    // The list reading and the per-app device calls run off the UI thread.
+                    // Progress reaches the form only through the Set* helpers.
+                    await Task.Run(() =>
+                    {
+
+                        // Used only as the progress total. It counts the install list's lines, not
+                        // the lines of the ignore list being read.
+                        int lines = File.ReadLines(EFI.installbarfile).Count();
+
+                        EFI.T1 = 0;
+
+                        string ignorelistfile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDeleteIgnoreList" + listname + ".txt");
+
+                        // A missing or unreadable install list just leaves AppList empty. Later
+                        // steps then have nothing to compare or delete.
+                        try
+                        {   //load installer list from file system
+                            using (StreamReader sr = new StreamReader(EFI.installbarfile))
+                            {
+                                while (sr.Peek() >= 0)
+                                {
+                                    AppList.Add(sr.ReadLine().Trim());
+                                }
+                            }
+                        }
+                        catch { }
+
+
+                        // RemoveList is emptied on every run, but AllowList and IgnoreList are
+                        // not. Entries from earlier runs remain and still protect apps.
+                        RemoveList.Clear();
+
+                        if (File.Exists(ignorelistfile))
+                        {
+                            try
+                            {
+
+                                using (StreamReader sr = new StreamReader((Stream)File.OpenRead(ignorelistfile)))
+                                {
+                                    while (sr.Peek() >= 0)
+                                    {
+                                        string line = sr.ReadLine().Trim();
+                                        // Comment lines and lines of 3 characters or fewer are
+                                        // skipped, so "abc" is ignored but "abcd" counts. The list
+                                        // editor's QuickSelect accepts 3-character lines, so the
+                                        // same file can match differently there.
+                                        if (!line.StartsWith("#") && line.Length > 3)
+                                        {
+                                            // A "!" line names an app to act on directly. It is
+                                            // fetched from the device and deleted only when the
+                                            // device reports it as not Complete.
+                                            if (line.StartsWith("!"))
+                                            {
+                                                line = line.TrimStart(new char[] { '!' });
+                                                Application app = null;
+                                                try
+                                                {
+                                                    p.FetchApp(ref app, line);
+
+                                                    if (!app.Complete)
+                                                    {
+                                                        p.DeleteApp(ref app);
+                                                    }
+
+                                                }
+                                                catch (Exception exc)
+                                                {
+                                                    // An app that is not on the device is not an error
+                                                    // for a "!" line, so the loop moves to the next list
+                                                    // line.
+                                                    if (exc.Message.Contains("does not exist"))
+                                                    {
+                                                        continue;
+                                                    }
+                                                    // Other failures are logged with the line number
+                                                    // from the top stack frame. That number is 0 when no
+                                                    // debug symbols are present.
+                                                    var st = new StackTrace(exc, true);
+
+                                                    var frame = st.GetFrame(0);
+
+                                                    var line2 = frame.GetFileLineNumber();
+
+                                                    SetBarLogText("installer exception : " + exc.Message+" line "+line2);
+                                                }
+                                            }
+                                            else
+                                            {
+                                                // A plain line keeps only the first queued file
+                                                // whose normalised name contains it. Because of the
+                                                // break, later files that also match are not added
+                                                // to AllowList.
+                                                foreach (string BarName in BarLines)
+                                                {
+                                                    string app = BarName;
+
+                                                    app = NameFix(app);
+
+                                                    if (app.Contains(line))
+                                                    {
+                                                        // NameFix is applied a second time before storing.
+                                                        // The stored form must equal the form compared later
+                                                        // in the delete pass.
+                                                        app = NameFix(app);
+                                                        if (AllowList.Contains(app) == false)
+                                                        {
+                                                            AllowList.Add(app);
+                                                        }
+                                                        break;
+                                                    }
+                                                }
+                                                    // Every queued entry containing the text goes to
+                                                    // IgnoreList. Substring matching means "sys.data"
+                                                    // matches all "sys.data.*" names.
+                                                    foreach (string app in AppList)
+                                                    {
+                                                        if (app.Contains(line))
+                                                        {
+                                                            if (IgnoreList.Contains(app) == false)
+                                                            {
+                                                                IgnoreList.Add(app);
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        // Progress advances per list line, comments included,
+                                        // while "lines" is the install list's length. The bar can
+                                        // therefore stop short of, or run past, the total.
+                                        EFI.T1++;
+                                        SetInstallerPosition(EFI.T1, lines);
+                                        // DoEvents here runs inside Task.Run, not on the UI
+                                        // thread.
+                                        Application.DoEvents();
+                                        TimeSpan elapsed = DateTime.Now.Subtract(Started);
+                                        SetInstallerTimer("Elapsed Time = " + Ticks2Time(elapsed.Ticks));
+                                    }
+
+
+                                }
+                                catch {}
+                        }
+                        else
+                        {
+                            // A missing list file is created with a template and does not filter
+                            // anything on this run. The settings it holds take effect on the next
+                            // install.
+                            File.Create(ignorelistfile).Close();
+                            using (StreamWriter sw = new StreamWriter((Stream)File.OpenWrite(ignorelistfile)))
+                            {
+                                sw.WriteLine("#This file contains a list of strings to look for in the BAR file MANIFEST.MF file package name.");
+                                sw.WriteLine("#Lines starting with # are ignored as comments");
+                                sw.WriteLine("#Blank lines, and lines with 3 or less letters are ignored.");
+                                sw.WriteLine("#Spaces at the beginning or end of a line are also ignored.");
+                                sw.WriteLine("#Lines starting with a ! are apps that will never be ignored/deleted.  Useful for language files, list the one you want first, then a generic one to ignore/delete the rest.");
+
+                                sw.WriteLine("#This is useful to speed up installs if you want to always ignore sys.retaildemo for example");
+                                sw.WriteLine("");
+                                sw.WriteLine("#Example, always protect sys.data.imf.root - uncomment next 2 lines to protect english language, then allow the rest to be ignored/deleted");
+                                // This is the only active line in the template. It keeps
+                                // sys.data.imf.root protected by default.
+                                sw.WriteLine("!sys.data.imf.root");
+                                sw.WriteLine("#!sys.data.imf.en_US");
+                                sw.WriteLine("#sys.data.imf");
+                                sw.WriteLine("#!sys.data.nuance_ve.ENG");
+                                sw.WriteLine("#!sys.data.nuance_ve.common");
+                                sw.WriteLine("#!sys.data.nuance_vocon.enu");
+                                sw.WriteLine("#sys.data.nuance");
+                                sw.WriteLine("#sys.retaildemo");
+                                sw.Flush();
+                            }
+                        }
+
+
+
+                    });
+
+                  
+
+
+                    // Every queued entry whose NameFix form is absent from AllowList is sent for
+                    // deletion. With an empty AllowList, every entry in AppList is passed to
+                    // DoDelete.
+                    List<string> DelAppList = new List<string>();
+                    foreach (string app in AppList)
+                    {
+                        bool found=false;
+                        foreach (string bar in AllowList)
+                        {
+                            if (NameFix(app) == bar)
+                            {
+                                found = true;
+                                break;
+                            }
+                        }
+                        if (!found)
+                        {
+                            DelAppList.Add(app);
+                        }
+                    }
+
+                    SetStatus("Starting Delete....");
+
+                    // Deletion finishes before installing starts, so removed apps never compete
+                    // with the new ones.
+                    await DoDelete(DelAppList,testmode);
+                   
+
+                    
+                }
+
+                Started = DateTime.Now;
+                SetStatus("Starting Installer....");
+               
+                // The install loop runs off the UI thread and works through EFI.installbarline one
+                // file at a time. Because that index and EFI.installbarposition live outside this
+                // method, a later call resumes where the last one stopped.
+                await Task.Run(() =>
+                    {
+                        int lines = File.ReadLines(EFI.installbarfile).Count();
+
+                        EFI.A1 = 0;
+
+                        // Verbose debug output is switched off for the whole install.
+                        p.superdebug = false;
+
+                        while (true)
+                        {
+                            
+                            // Cancel is cleared as soon as it is seen. Clearing it stops the next
+                            // run from ending at once.
+                            if (Cancel == true)
+
+                            {
+
+                                SetStatus("Plugin Cancelled");
+
+                                SetBarLogText("Stopped by user");
+
+
+
+                                Cancel = false;
+
+                                break;
+
+                            }
+
+                            try
+                            {
+
+
+                                
+                                // The list file is re-read on every pass, so entries appended
+                                // while installing are picked up.
+                                long filesize = new System.IO.FileInfo(EFI.installbarfile).Length;
+
+                                string[] barlines = System.IO.File.ReadAllLines(EFI.installbarfile);
+
+                                if (File.Exists(EFI.installbarfile) == false) { SetStatus("Finished, no File to Install"); Cancel = false; break; }
+                                // Reaching the end of the list is the normal exit, and the list
+                                // file is then deleted below.
+                                if (EFI.installbarline >= barlines.Length) { SetStatus("Finished"); break; }
+                                string bartoinstall = barlines[EFI.installbarline];
+
+
+                                Application.DoEvents();
+
+                                string currentfile = EFI.installbarfile;
+                                string s2 = "Barline : " + EFI.installbarline.ToString() + " of " + lines.ToString() + "Pos : " + EFI.installbarposition.ToString() + " of " + filesize.ToString() + " file " + currentfile;
+
+
+                                SetBarLogText(s2);
+                                Application.DoEvents();
+
+
+                                SetInstallerPosition(EFI.installbarline, lines);
+
+                                if (File.Exists(bartoinstall) == true)
+                                {
+                                    try
+                                    {
+                                        // The path is written to failed.txt before installing. A
+                                        // crash or hang during the install leaves the last
+                                        // attempted file named there.
+                                        using (StreamWriter sw = new StreamWriter((Stream)File.OpenWrite("failed.txt")))
+                                        {
+                                            sw.WriteLine(bartoinstall);
+                                        }
+
+                                        p.InstallDebrickNoZipUpload(bartoinstall, upgradeonly, smartradioos, testmode);
+                                        // A success resets the consecutive-missing counter.
+                                        EFI.installbarfail = 0;
+                                        // The position is a character offset and assumes one
+                                        // character per path character plus the line break. For
+                                        // example, "C:\a.bar" adds 8 + 2 = 10 on Windows.
+                                        EFI.installbarposition += bartoinstall.Length + Environment.NewLine.Length;
+                                        EFI.installbarline++;
+                                    }
+
+                                    catch (Exception exc)
+                                    {
+                                        SetStatus("Exception " + exc.Message);
+
+                                        // A "Canceled" message is treated as a user stop. The list
+                                        // is kept so the install can resume.
+                                        if (exc.Message == "Canceled")
+                                        {
+                                            Cancel = false;
+
+                                            break;
+                                        }
+
+
+
+                                        string fn = "DebrickInstallError.txt";
+
+
+                                        try
+                                        {
+                                            // The old report is deleted first because
+                                            // File.OpenWrite does not truncate. A shorter report
+                                            // would otherwise keep the tail of the previous one.
+                                            if (File.Exists(fn) == true)
+                                            {
+                                                File.Delete(fn);
+                                            }
+                                            using (StreamWriter sw = new StreamWriter((Stream)File.OpenWrite(fn)))
+                                            {
+                                                sw.WriteLine(exc.Message);
+                                                sw.WriteLine(exc.Source);
+                                                sw.WriteLine(exc.StackTrace);
+                                                sw.WriteLine(bartoinstall);
+                                                sw.WriteLine(p.InstallBarLog);
+                                                sw.Flush();
+                                            }
+                                        }
+                                        catch { }
+                                        // Any other install error abandons the queue: the position
+                                        // is reset, the path is cleared, and installbarfile.txt is
+                                        // deleted.
+                                        EFI.installbarposition = 0;
+                                        EFI.installbarfile = "";
+                                        try
+                                        {
+                                            File.Delete("installbarfile.txt");
+                                        }
+                                        catch { }
+                                        break;
+                                    }
+
+                                }
+                                else
+                                {
+                                    // A listed file that has disappeared is skipped and counted.
+                                    // The index still advances, so one missing file does not stall
+                                    // the queue.
+                                    SetStatus("Failed!!! File " + bartoinstall + " no longer exists. Continuing at Next Bar");
+                                    EFI.installbarfail++;
+                                    EFI.installbarposition += bartoinstall.Length + Environment.NewLine.Length;
+                                    EFI.installbarline++;
+
+                                    // The loop stops after 11 missing files in a row. The count
+                                    // resets on the next successful install.
+                                    if (EFI.installbarfail > 10)
+                                    {
+                                        SetStatus("15 Consecutive Fails. EFI XL Update Canceled. \r\n Make sure USB is connected and Hp Software Update and RIM App Loader are not running at the same time as ValdaTra\r\n Also try toggling VZNavigator Controls Off then back On\r\n Error :No Install File");
+                                        break;
+                                    }
+
+
+                                }
+
+                            }
+                            catch (Exception exc)
+                            {
+                                SetStatus("Exception " + exc.Message);
+
+                                if (exc.Message == "Canceled")
+                                {
+                                    break;
+
+                                }
+
+
+                                try
+                                {
+                                    // Errors outside the per-file install, such as an unreadable
+                                    // list, end the loop and are written here. The deletion step
+                                    // below still runs.
+                                    string fn = "DebrickException.txt";
+
+                                    if (System.IO.File.Exists(fn) == true)
+                                    {
+                                        System.IO.File.Delete(fn);
+                                    }
+                                    using (StreamWriter sw = new StreamWriter((Stream)File.OpenWrite(fn)))
+                                    {
+                                        sw.WriteLine(exc.Message);
+                                        sw.WriteLine(exc.Source);
+                                        sw.WriteLine(exc.StackTrace);
+                                        sw.WriteLine(p.InstallBarLog);
+                                        sw.Flush();
+                                    }
+                                }
+                                catch { }
+                                break;
+                            }
+
+                        }
+                        // The list is removed after every exit from the loop, including a cancel.
+                        // Only the error path above clears EFI.installbarfile first.
+                        try
+                        {
+                            File.Delete(EFI.installbarfile);
+                        }
+                        catch (Exception exc)
+                        {
+                            if (exc is System.IO.IOException)
+                            {
+                                // Only IOException, typically a file still held open, triggers the
+                                // retry. That is up to 101 tries 100 ms apart, about 10 seconds.
+                                MessageBox.Show("Could not delete installbar file - trying for 10 seconds");
+                                int testcounter2 = 0;
+                                while (File.Exists(EFI.installbarfile))
+                                {
+                                    try
+                                    {
+                                        File.Delete(EFI.installbarfile);
+                                    }
+                                    catch { }
+                                    Thread.Sleep(100);
+                                    testcounter2++;
+                                    if (testcounter2 > 100)
+                                    {
+                                        MessageBox.Show("Could not delete install list " + EFI.installbarfile);
+                                        break;
+                                    }
+                                }
+                            }
+                        }
+                    });
+
+                    // The timer covers the install phase only. Started was reset before
+                    // installing, so ignore-list time is excluded.
+                    TimeSpan ts = DateTime.Now.Subtract(Started);
+                    SetInstallerTimer("Elapsed Time = " + Ticks2Time(ts.Ticks));
+                
+            }
+        }
+
+        /// <summary>
+        /// Decides whether app is new or an upgrade relative to AppList. Names are compared as
+        /// "prefix-version" after the same three substitutions on both sides, so naming variants of
+        /// one package compare equal.
+        /// </summary>
+        private static bool InstallerNewApp(List<string> AppList, string app, bool existonly)
+        {
+
+            if (app.Contains(".desktop-"))
+            {
+                app = app.Replace(".desktop-", "-");
+            }
+
+            if (app.Contains(".verizon_sfi"))
+            {
+                app = app.Replace(".verizon_sfi", ".factory_sfi");
+            }
+            if (app.Contains("qc8960.omadm-"))
+            {
+                app = app.Replace("qc8960.omadm-", "qc8960-");
+            }
+            foreach (string BarName in AppList)
+            {
+                string app2 = BarName;
+                if (app2.Contains(".desktop-"))
+                {
+                    app2 = app2.Replace(".desktop-", "-");
+                }
+                if (app2.Contains(".verizon_sfi"))
+                {
+                    app2 = app2.Replace(".verizon_sfi", ".factory_sfi");
+                }
+                if (app2.Contains("qc8960.omadm-"))
+                {
+                    app2= app2.Replace("qc8960.omadm-", "qc8960-");
+                }
+
+
+                // The prefix is everything before the first '-', plus the '-' itself. The dash
+                // stops "sys.foo" from matching "sys.foobar-1.0".
+                string[] splits = app2.Split('-');
+
+                splits[0] = splits[0] + "-";
+
+
+                if (app.StartsWith(splits[0]))
+                {
+                    // With existonly set, a prefix match alone answers "present", and versions are
+                    // not examined.
+                    if (existonly == true)
+                    {
+                        return true;
+                    }
+
+                    // The identical name and version is not an upgrade.
+                    if (app == app2)
+                    {
+                        return false;
+                    }
+
+                    string[] splits2 = app.Split('-');
+
+                    Version ver = new Version(splits2[1]);
+
+                    Version ver2 = new Version(splits[1]);
+
+                    if (ver > ver2)
+                    {
+                        return true;
+                    }
+                    return false;
+                }
+            }
+
+
+            // No prefix match means a new app when installing (true), or absent when only checking
+            // existence (false).
+            return !existonly;
+        }
+
+        /// <summary>
+        /// This button has three paths. In bootloader mode it flashes through fastboot. It
+        /// otherwise either starts a download/extract, or, while an install is pending, continues,
+        /// restarts or runs the queued install.
+        /// </summary>
+        private async void btnInstallBar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SetBarLogText("SW Downloads not Required");
+                if (p.isdevicebootloader)
+                {
+                    // The zip chosen by device family becomes underzipped, used by the fastboot
+                    // step. The 8064 path is relative to UnderFolder, while the 8974 path is used
+                    // as stored.
+                    if (p.ispbdevice == false)
+                    {
+                        byte[] bfile = File.ReadAllBytes(EFI.fastboot8974);
+                        underzipped = new ZipArchive(new MemoryStream(bfile));
+                    }
+                    else
+                    {
+                        byte[] bfile = File.ReadAllBytes(EFI.UnderFolder + EFI.fastboot8064);
+                        underzipped = new ZipArchive(new MemoryStream(bfile));
+                    }
+
+                    p.StartFastboot("IPDATA" + p.DevicePin + ",,,,SubSystemRestart" + p.DevicePin);
+                    DateTime timestart = DateTime.Now;
+                    // Polls for up to 20 seconds, every 100 ms, for fastboot to appear. DoEvents
+                    // keeps the window responsive while waiting.
+                    while (p.isdevicefastboot == false)
+                    {
+                        TimeSpan ts2 = DateTime.Now.Subtract(timestart);
+                        if (ts2.TotalSeconds > 20)
+                        {
+                            MessageBox.Show("Could not connect to phone to download software");
+                            return;
+                        }
+                        else
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(100);
+                        }
+                
+                        
+                    }
+
+                   
+                    p.localserver("<LOCAL_SERVER_KEY>");
+                    EFI.ImageList = "images/list";
+                    EFI.barfile = "";
+
+                    EFI.lastfastbootreinserted = "";
+                    EFI.lastfastbooterror = "";
+                    var retcode=await p.DoFastBootStart("update", "images\\fastboot.zip", ipdataout, ipdataimages, false, false, false, false,false, true, false,"");
+                    check3g = false;
+                    // A re-inserted device during the fastboot start gets 10 seconds to settle
+                    // before continuing.
+                    if (EFI.lastfastbootreinserted != "")
+                    {
+                        for (int i = 10; i > 0; i--)
+                        {
+                            SetStatus("Waiting " + i + " seconds to continue....");
+                            await SleepAsync(1000);
+                            Application.DoEvents();
+                        }
+                        SetStatus("Continuing");
+                    }
+                    DateTime temptime = DateTime.Now;
+                    if (EFI.DeviceisFastBootFlash)
+                    {
+                        // "continue" is given up to 600 seconds. The output is then polled until
+                        // fastboot prints its "Finished. Total time:" line.
+                        string result = p.wincmd(p.FastBoot + " continue", 1000 * 600);
+                        int cnt = 600;
+                        while (!result.Contains("Finished. Total time:"))
+                        {
+                            string result2 = result.ToLower();
+                            // Any of these words in the lower-cased output ends the flash with a
+                            // message. Matching is by substring, so any output containing "error"
+                            // counts.
+                            if (result2.Contains("error") ||
+                                result2.Contains("failed") ||
+                                result2.Contains("bootloader is locked"))
+                            {
+                                MessageBox.Show("Fastboot Failed" + result);
+                                return;
+                            }
+                            result = result + p.wincmdoutput;
+                            Application.DoEvents();
+                            if (!result.Contains("Finished. Total time:"))
+                            {
+                                DateTime temptime2 = DateTime.Now;
+                                TimeSpan temptime3 = DateTime.Now.Subtract(temptime);
+                                string timespent = temptime3.Hours + ":" + temptime3.Minutes.Pad(2) + ":" + temptime3.Seconds.Pad(2);
+
+
+                                // This is the finish-time estimate. At cnt = 1 the factor is 26/26
+                                // − 1 = 0, so the estimate equals now.
+                                temptime2 = temptime2.AddMinutes(temptime3.TotalMinutes * ((26.0 / (26 - (cnt - 1) / 21.0)) - 1));
+                                // cnt starts at 600 with a 2-second sleep per pass, so the
+                                // percentage grows by 1/600 per pass. The timeout fires after 600
+                                // passes, about 20 minutes.
+                                Thread.Sleep(2000);
+                                SetStatus("Installation Status: " + (((600.0 - cnt) / 600.0) * 100).ToString("#0.00") + "% Elapsed time : " + timespent + " Est Finish : " + temptime2.ToString("t"));
+                                cnt--;
+                                if (cnt <= 0)
+                                {
+                                    MessageBox.Show("Time out??");
+                                    return;
+                                }
+                            }
+                        }
+                        // This shows only the seconds component of the elapsed time. For example,
+                        // 2 min 5 s shows as 5.
+                        SetStatus("Installation Status: 100.00% Elapsed time : " + DateTime.Now.Subtract(temptime).Seconds + " Sec");
+                    }
+                    else
+                    {
+                        string result = p.wincmd(p.FastBoot + " reboot", 1000 * 60);
+                    }
+                }
+                else
+                {
+                    // With the cancel button hidden, no install is pending, so this path downloads
+                    // and/or extracts. The install is then started by a later click.
+                    if (!btnBarCancelInstall.Visible)
+                    {
+                        DateTime startdate;
+                        if (chkDownloadAdapt.Checked)
+                        {
+                            startdate = DateTime.Now;
+                            await SleepAsync(100);
+                            if (checkBox1.Checked)
+                            {
+                                // The log name is a timestamp joined directly to the device name,
+                                // for example "20240101_120000Z10-Update-F.txt" inside logfolder.
+                                CurrentLogFile = Path.Combine(Path.Combine(logfolder, DateTime.Now.ToString("yyyyMMdd_HHmmss")) + cbDevice.SelectedItem.ToString() + "-Update-F.txt");
+                            }
+                            await UpdatePB(cbDevice.SelectedItem.ToString());
+                            await SleepAsync(regularsleeptime);
+                            TimeSpan ts = DateTime.Now.Subtract(startdate);
+                            SetStatus("Update Download Complete.  Time Required = " + Ticks2Time(ts.Ticks));
+                            SetUpdateSWTime(ts, "Phone");
+                            chkInstall.Checked = false;
+                            Application.DoEvents();
+                        }
+                        EFI.barfile = "";
+                        // With nothing selected, the user may switch to downloading everything.
+                        // After a 3-second countdown, the Get All button is pressed on their
+                        // behalf.
+                        if (upd_list.Count == 0)
+                        {
+                            DialogResult result = MessageBox.Show("No Files Selected" + "\r\n" + "\r\n" + "Download and Install Update?", "Confirmation", MessageBoxButtons.OKCancel);
+                            if (result == DialogResult.OK)
+                            {
+                                txtUpdateSavePath.Text = Directory.GetCurrentDirectory();
+                                chkAddAllFiles.Checked = true;
+                                EFI.ForceInstallPCDownloadAndHLOS = true;
+                                for (int i = 3; i > 0; i--)
+                                {
+                                    SetStatus("Install beginning in " + i.ToString() + " seconds");
+                                    await SleepAsync(1000);
+                                }
+                                btnGetAll.PerformClick();
+
+                            }
+                            else return;
+                        }
+                        else
+                        {
+                            EFI.T1 = 0;
+                            AppListCB.Sorted = true;
+                            await ExtractSelected();
+                            chkInstall.Checked = true;
+                        }
+                    }
+                    else
+                    {
+                        // "Continue" resumes after a manual phone reboot. It runs the queued
+                        // install once, then rechecks the device and may update its software.
+                        if (btnBarCancelInstall.Text == "Continue")
+                        {
+                            SetStatus("Reboot Phone And Start Plugins, then click Continue installation");
+                            Application.DoEvents();
+                            MessageBox.Show("Reboot Phone And Start Plugins, then Click Continue installation");
+                            try
+                            {
+                                StopButton.Enabled = true;
+                                Cancel = false;
+                                EFI.ForceInstallPCDownloadAndHLOS = false;
+                                btnBarCancelInstall.Visible = false;
+                                checkBox1.Visible = false;
+                                EFI.installstarted = 1;
+                                btnGetAll.Visible = false;
+                                btnAbortExtract.Visible = false;
+                                btnStartPrompt.Visible = false;
+                                btnStartPlugins.Visible = false;
+
+                                lblBarPath.Text = Path.GetDirectoryName(EFI.installbarfile);
+                                lblBarPath.Visible = true;
+                                btnRestartInstall.Visible = false;
+                                btnCancelPlugins.Visible = true;
+                                btnDLResume.Visible = false;
+                                installbarfilerunning = true;
+                                // A second argument of true is always passed from this form. The
+                                // keep/ignore list is the one shown in cbinstallerList.
+                                await installbarfiles(cbInstallOnlyUpgrades.Checked, true, cbTestPhoneBBMode.Checked, cbDeleteStartupApps.Checked,cbinstallerList.Text);
+                                installbarfilerunning = false;
+                                btnBarCancelInstall.Visible = false;
+                                checkBox1.Visible = true;
+                                btnGetAll.Visible = false;
+                                btnAbortExtract.Visible = false;
+                                btnStartPrompt.Visible = false;
+                                btnStartPlugins.Visible = false;
+                                btnRestartInstall.Visible = false;
+                                btnCancelPlugins.Visible = false;
+                                btnDLResume.Visible = false;
+                                btnBarCancelInstall.Text = "Cancel Installation";
+                                if (chkInstall.Checked == true)
+                                {
+                                    await SleepAsync(1000);
+                                    p.ReCheckin();
+                                    p.GetDeviceProperties();
+                                    await SleepAsync(500);
+                                    await p.UpdateToolSW(downloadpath);
+                                }
+                            }
+                            catch (Exception exc2)
+                            {
+
+                                var st = new StackTrace(exc2, true);
+
+                                var frame = st.GetFrame(0);
+
+                                var line = frame.GetFileLineNumber();
+
+                                MessageBox.Show(exc2.Message + " on line " + line);
+
+                            }
+                            return;
+                        }
+
+                        // "Restart" copies a fresh EFIXLBarFile list from UnderFolder to
+                        // "<list>.in" and installs it again. The copy is made only when the
+                        // current list file still exists.
+                        if (btnBarCancelInstall.Text == "Restart")
+                        {
+
+                            try
+                            {
+                                if (File.Exists(EFI.installbarfile))
+                                {
+                                    EFI.installbarfile = EFI.installbarfile + ".in";
+                                    if (File.Exists(EFI.installbarfile))
+                                    {
+                                        File.Delete(EFI.installbarfile);
+                                    }
+                                    File.Copy(Path.Combine(EFI.UnderFolder, EFI.EFIXLBarFile), EFI.installbarfile);
+
+                                }
+                                btnGetAll.Visible = false;
+                                btnAbortExtract.Visible = false;
+                                btnStartPrompt.Visible = false;
+                                btnStartPlugins.Visible = false;
+                                btnBarCancelInstall.Visible = false;
+                                checkBox1.Visible = false;
+                                btnRestartInstall.Visible = false;
+                                btnCancelPlugins.Visible = true;
+                                btnDLResume.Visible = false;
+                                installbarfilerunning = true;
+                                // This sets the seconds to wait for the device after a reset.
+                                // Debug runs with rebootafterdebrick wait 10 instead of 300.
+                                int cnt = 300;
+                                if (globals.debug && rebootafterdebrick)
+                                {
+                                    cnt = 10;
+                                }
+                                // Repeats the install for as long as a pass asks for a device
+                                // reset and leaves a list behind.
+                                while (true)
+                                {
+
+                                    await installbarfiles(cbInstallOnlyUpgrades.Checked, true, cbTestPhoneBBMode.Checked, cbDeleteStartupApps.Checked, cbinstallerList.Text);
+                                    p.ReCheckin();
+                                    p.GetDeviceProperties();
+
+                                    // After a reset request the device is soft-reset, shut down
+                                    // and reconnected. The test-mode checkbox is restored from
+                                    // installbarmode before the remaining list is resumed.
+                                    if (EFI.installbarreset)
+                                    {
+                                        await SleepAsync(5000);
+                                        EFI.installbarreset = false;
+                                        p.Exec("PASS_THROUGH SOFT_RESET_IGNORE");
+                                        await SleepAsync(500);
+                                        p.Exec("RDL_ShutDown");
+                                        p.Disconnect("btnInstallBar_Click");
+                                        await SleepAsync(5000);
+                                        // Start is called again when the first attempt did not
+                                        // connect.
+                                        p.Start();
+                                        if (!p.isdeviceconnected)
+                                        {
+                                            p.Start();
+                                        }
+
+                                        for (int i = 0; i < cnt; i++)
+                                        {
+                                            SetStatus("Waiting Up to " + (cnt - i).ToString() + " seconds for device to reconnect");
+                                            await SleepAsync(1000);
+                                            if (p.isdeviceconnected)
+                                            {
+                                                break;
+                                            }
+                                        }
+
+                                        // If no list remains after the reset, the loop ends.
+                                        if (File.Exists(EFI.installbarfile))
+                                        {
+                                            if (EFI.installbarmode == "testmode")
+                                            {
+                                                cbTestPhoneBBMode.Checked = true;
+                                            }
+                                            else
+                                            {
+                                                cbTestPhoneBBMode.Checked = false;
+                                            }
+                                            btnBarCancelInstall.Text = "Cancel Installation";
+                                            continue;
+                                        }
+                                    }
+                                    break;
+                                }
+                                installbarfilerunning = false;
+                                btnBarCancelInstall.Visible = false;
+                                checkBox1.Visible = true;
+                                btnGetAll.Visible = false;
+                                btnAbortExtract.Visible = false;
+                                btnStartPrompt.Visible = false;
+                                btnStartPlugins.Visible = false;
+                                btnRestartInstall.Visible = true;
+                                btnCancelPlugins.Visible = false;
+                                btnDLResume.Visible = false;
+
+                            }
+                            catch (Exception exc2)
+                            {
+
+                                var st = new StackTrace(exc2, true);
+
+                                var frame = st.GetFrame(0);
+
+                                var line = frame.GetFileLineNumber();
+
+                                MessageBox.Show(exc2.Message + " on line " + line);
+
+                            }
+
+                            btnBarCancelInstall.Text = "Cancel Installation";
+                            return;
+
+                        }
+
+                        // From here the queued list is run directly, with the same
+                        // reset-and-resume loop as "Restart".
+                        EFI.installstarted = 1;
+                        lblBarPath.Text = Path.GetDirectoryName(EFI.installbarfile);
+                        // Asks for confirmation when the file is WMP13 type but the list path
+                        // lacks "wmp13", unless test mode is on. Cancel aborts before anything is
+                        // installed.
+                        if (isWMP13(bfile) == true && EFI.installbarfile.Contains("wmp13") == false && cbTestPhoneBBMode.Checked == false)
+                        {
+                            DialogResult result = MessageBox.Show("Warning . Some OS does not except other types of Apps.  \r\n Recommend that you disable the Sync WMP 7.1 If WMP13 checkbox" + "\r\n" + "Continue anyway?", "Warning", MessageBoxButtons.OKCancel);
+                            if (result == DialogResult.Cancel)
+                                return;
+                        }
+                        btnBarCancelInstall.Visible = true;
+                        checkBox1.Visible = true;
+                        btnGetAll.Visible = false;
+                        btnAbortExtract.Visible = false;
+                        btnStartPrompt.Visible = false;
+                        btnStartPlugins.Visible = false;
+                        btnRestartInstall.Visible = false;
+                        lblBarPath.Visible = true;
+                        btnCancelPlugins.Visible = true;
+                        btnDLResume.Visible = false;
+                        installbarfilerunning = true;
+                        int cnt2 = 300;
+                        if (globals.debug && rebootafterdebrick)
+                        {
+                            cnt2 = 10;
+                        }
+                        while (true)
+                        {
+                            await installbarfiles(cbInstallOnlyUpgrades.Checked, true, cbTestPhoneBBMode.Checked, cbDeleteStartupApps.Checked, cbinstallerList.Text);
+                            p.ReCheckin();
+                            p.GetDeviceProperties();
+
+                            if (EFI.installbarreset)
+                            {
+                                await SleepAsync(5000);
+                                EFI.installbarreset = false;
+                                p.Exec("PASS_THROUGH SOFT_RESET_IGNORE");
+                               
+                                await SleepAsync(500);
+                                p.Exec("RDL_ShutDown");
+                                p.Disconnect("btnInstallBar_Click");
+                                await SleepAsync(5000);
+                                p.Start();
+                                // Here the retry depends on isdevicemissing, unlike the restart
+                                // path, which checks isdeviceconnected.
+                                if (p.isdevicemissing)
+                                {
+                                    p.Start();
+                                }
+                                for (int i = 0; i < cnt2; i++)
+                                {
+                                    SetStatus("Waiting up to "+(cnt2-i).ToString() + " seconds for device to reconnect");
+                                    await SleepAsync(1000);
+                                    if (p.isdeviceconnected)
+                                    {
+                                        break;
+                                    }
+                                }
+                                if (File.Exists(EFI.installbarfile))
+                                {
+                                    if (EFI.installbarmode == "testmode")
+                                    {
+                                        cbTestPhoneBBMode.Checked = true;
+                                    }
+                                    else
+                                    {
+                                        cbTestPhoneBBMode.Checked = false;
+                                    }
+                                    btnBarCancelInstall.Text = "Cancel Installation";
+                                    continue;
+                                }
+                            }
+                            break;
+                        }
+                        EFI.ForceInstallPCDownloadAndHLOS = false;
+                        btnRestartInstall.Visible = true;
+                        btnBarCancelInstall.Visible = false;
+                        btnGetAll.Visible = false;
+                        btnAbortExtract.Visible = false;
+                        btnStartPrompt.Visible = false;
+                        btnStartPlugins.Visible = false;
+                        btnRestartInstall.Visible = false;
+                        btnCancelPlugins.Visible = false;
+                        btnDLResume.Visible = false;
+                        installbarfilerunning = false;
+                        // Once the installs finish, the adapter file is no longer needed. A failed
+                        // delete is ignored.
+                        try
+                        {
+                            File.Delete(EFI.adapterfile);
+                        }
+                        catch { }
+                    }
+                }
+            }
+
+            catch (Exception exc2)
+            {
+
+                // Any exception from the three paths ends up here. It is shown with the line
+                // number of the top stack frame.
+                var st = new StackTrace(exc2, true);
+
+                var frame = st.GetFrame(0);
+
+                var line = frame.GetFileLineNumber();
+
+                MessageBox.Show(exc2.Message + " on line " + line);
+
+            }
+
+        }
+
+        private void btnBarClear_Click(object sender, EventArgs e)
+        {
+            this.lbBarFiles.Items.Clear();
+        }
+
+        private void btnBarFileRemoveList_Click(object sender, EventArgs e)
+        {
+            if (lbBarFiles.SelectedItems.Count == 0)
+            {
+                return;
+            }
+
+            // The selection is copied first. Removing items while enumerating SelectedItems would
+            // change that collection mid-loop.
+            List<ListItem> BarItems = new List<ListItem>();
+            foreach (ListItem it in lbBarFiles.SelectedItems)
+            {
+                BarItems.Add(it);
+            }
+
+            foreach (ListItem it in BarItems)
+            {
+                lbBarFiles.Items.Remove(it);
+            }
+        }
+        private void btnBarFileAdd_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd=new OpenFileDialog();
+            ofd.CheckFileExists = true;
+            ofd.Multiselect=true;
+            ofd.Filter="BAR/ZIP Files|*.bar;*.zip";
+            ofd.Title="Select BAR/ZIP files";
+            DialogResult dr=ofd.ShowDialog();
+            if(dr==DialogResult.OK && ofd.FileNames!=null)
+            {
+                foreach(string fn in ofd.FileNames)
+                {
+                    try
+                    {
+                        // Each file is added separately. A failing file is logged and does not
+                        // stop the rest.
+                        InstallerAddFile(fn, 0, "", ExtractFileType.unknown);
+                    }
+                    catch (Exception exc){
+                        p.DebugPrint("InstallerAddFile error "+exc.Message);
+                    }
+                }
+            }
+        }
+        private void btnBarFolderAdd_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
+            {
+                dlg.ShowNewFolderButton = false;
+                DialogResult dr = dlg.ShowDialog();
+                if (dr == DialogResult.OK)
+                {
+                    string path = dlg.SelectedPath;
+                    // This includes subfolders, but only *.bar; the file dialog also accepts .zip.
+                    string[] files = System.IO.Directory.GetFiles(path, "*.bar", SearchOption.AllDirectories);
+                    foreach (string fl in files)
+                    {
+                        try
+                        {
+                            InstallerAddFile(fl, 0, "", ExtractFileType.unknown);
+                        }
+                        catch (Exception exc)
+                        {
+                            p.DebugPrint("InstallerAddFile error " + exc.Message);
+                        }
+                    }
+                }
+            }
+        }
+        private void btnSelectExtractInstall_Click(object sender, EventArgs e)
+        {
+            if (AppListCB.CheckedItems.Count == 0) { SetStatus("Must Select at least one App to extract"); return; }
+            // AppsToExtract holds the checked apps only for the BeginExtract call, then is
+            // replaced with an empty list.
+            EFI.AppsToExtract.Clear();
+            foreach (string item in AppListCB.CheckedItems)
+                EFI.AppsToExtract.Add(item);
+            BeginExtract();
+            EFI.AppsToExtract = new List<string>();
+        }
+        private void setcompare()
+        {
+            if (p != null)
+            {
+                // "to phone" is appended only when logged in with no second item to compare. In
+                // that case the comparison uses the device.
+                CompareCompareButton.Text = "Compare" + ((p.isdeviceloggedin && String.IsNullOrEmpty(compare2.Text) == true) ? " to phone" : "");
+            }
+            else
+            {
+                CompareCompareButton.Text = "Compare";
+            }
+        }
+        private void CompareAppsBox_VisibleChanged(object sender, EventArgs e)
+        {
+            setcompare();
+        }
+        private void compare2_TextChanged(object sender, EventArgs e)
+        {
+            setcompare();
+        }
+
+
+        private void NewAutoloaderName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // strip invalid foldername characters if any were entered with keyboard
+            // Ctrl keys (i.e. copy/paste) pass through
+            if (char.IsControl(e.KeyChar)) { return; }
+            Char[] invalidChars = System.IO.Path.GetInvalidFileNameChars();
+            if (invalidChars.Contains(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void btnSWHistory_Click(object sender, EventArgs e)
+        {
+            btnDownloadAll.Visible = false;
+
+            if (btnSWHistory.Tag != null)
+            {
+                RTFBox.Rtf = "{\\rtf1\\ansi\\deff0 \\fs20 " + btnSWHistory.Tag.ToString().Replace(Environment.NewLine, " \\line ") + "}";
+                
+            }
+
+        }
+        private void DeviceInfoButton_Click(object sender, EventArgs e)
+        {
+            ShowBox(BoxDeviceInfo);
+            Properties.Settings.Default.DefaultFrame = "DeviceInfo";
+            Properties.Settings.Default.Save();
+            
+        }
+
+        private void DeviceInfoRefresh_Click(object sender, EventArgs e)
+        {
+            p.GetDeviceProperties();
+            loaddeviceinfo();
+        }
+
+        /// <summary>
+        /// Fills the installed-apps view from the device properties XML. Only entries of Type
+        /// "application" are listed, shown as "Name-Version" and tagged with their PackageId for
+        /// deletion.
+        /// </summary>
+        void loaddeviceinfo()
+        {
+            if (p.isdeviceconnected == false)
+            {
+                return;
+            }
+            // The column width leaves 25 pixels so the vertical scrollbar does not force a
+            // horizontal one.
+            DeviceInstalledApps.Columns[0].Width = DeviceInstalledApps.Width - 25;
+            DeviceInstalledApps.Items.Clear();
+            XmlDocument xml = new XmlDocument();
+            // LoadXml is outside the try, so malformed properties throw to the caller. Errors
+            // while reading individual nodes are swallowed.
+            xml.LoadXml(p.DeviceProperties);
+            try
+            {
+                XmlNodeList Apps = xml.SelectNodes("/RimTabletResponse/DynamicProperties/Applications/Application");
+
+                foreach (XmlNode Application in Apps)
+                {
+                    if (Application["Type"].InnerText == "application")
+                    {
+                        string Name = Application["Name"].InnerText;
+
+                        string PackageVersion = Application["PackageVersion"].InnerText;
+
+                        string PackageId = Application["PackageId"].InnerText;
+
+                        // Removes the package id, with dashes turned to dots, from the name. For
+                        // example, Name "sys.foo.abc.123" with PackageId "abc-123" becomes
+                        // "sys.foo".
+                        Name = Name.Replace("." + PackageId.Replace("-", "."), "");
+
+                        ListItem x = new ListItem("", false, "");
+                        x.packageid = PackageId;
+                        ListViewItem lvi = new ListViewItem();
+                        lvi.Text = Name + "-" + PackageVersion;
+                        lvi.Tag = x;
+           
+                        DeviceInstalledApps.Items.Add(lvi);
+                    }
+                }
+            }
+            catch
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// Deletes the checked apps by PackageId, then refreshes the comparison so the removed apps
+        /// disappear.
+        /// </summary>
+        private async void DeleteAppsFromPhone_Click(object sender, EventArgs e)
+        {
+            List<string> DelAppList = new List<string>();
+            foreach (object obj in DeviceInstalledApps.CheckedItems)
+            {
+                ListViewItem lvi = (ListViewItem)obj;
+                ListItem it = (ListItem)lvi.Tag;
+                DelAppList.Add(it.packageid);
+            }
+
+            await DoDelete(DelAppList,false);
+
+            await autopopulatecomparebox(true);
+            setcompare();
+
+        }
+
+        /// <summary>
+        /// Checks device apps using the selected delete list. For each app, the first matching list
+        /// line wins. A plain line checks the app for deletion, and a "!" line unchecks it, so
+        /// order in the file matters.
+        /// </summary>
+        private void QuickSelect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (File.Exists(GetListFileName(cbdeleteList.Text)))
+                {
+
+                    List<string> IgnoreList = new List<string>();
+                    using (StreamReader sr = new StreamReader((Stream)File.OpenRead(GetListFileName(cbdeleteList.Text))))
+                    {
+                        while (sr.Peek() >= 0)
+                        {
+                            string line = sr.ReadLine().Trim();
+                            if (!line.StartsWith("#"))
+                            {
+                                // Here 3-character lines are accepted; the installer needs more
+                                // than 3.
+                                if (line.Length >= 3)
+                                {
+                                    IgnoreList.Add(line);
+                                }
+                            }
+
+                        }
+                    }
+                foreach (ListViewItem item in DeviceInstalledApps.Items)
+                    {
+
+                        foreach (string app in IgnoreList)
+                        {
+
+                            bool keep = app.StartsWith("!");
+                            string line = app;
+
+                            if (keep)
+                            {
+                                line = app.TrimStart(new char[] {'!'});
+                            }
+                            if (item.Text.Contains(line))
+                            {
+                                item.Checked = !keep;
+                                break;
+                            }
+                        }
+
+                    }
+                }
+            }
+            catch
+            {
+
+            }
+            
+        }
+
+        private void btnClearSelect_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in DeviceInstalledApps.Items)
+            {
+                item.Checked = false;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the list file and its entry. "(Default)" can be deleted too and is recreated
+        /// from the template the next time it is used.
+        /// </summary>
+        private void btnProfileDelete_Click(object sender, EventArgs e)
+        {
+            if (lbProfiles.SelectedItem == null)
+            {
+                SetStatus("Must select list to delete");
+                return;
+            }
+            DialogResult result = DialogResult.None;;
+            result = MessageBox.Show("Are you sure you wish to delete the list " + lbProfiles.SelectedItem.ToString() + "?", "Confirm Delete", MessageBoxButtons.YesNo);
+
+
+            if (result == DialogResult.Yes)
+            {
+
+                try
+                {
+                    if (File.Exists(GetListFileName(lbProfiles.SelectedItem.ToString())))
+                    {
+                        File.Delete(GetListFileName(lbProfiles.SelectedItem.ToString()));
+                    }
+                    lbProfiles.Items.Remove(lbProfiles.SelectedItem);
+                }
+                catch { }
+            }
+
+
+        }
+
+        /// <summary>
+        /// Maps a list name to its file next to the executable. "(Default)" becomes
+        /// DBBTDeleteIgnoreList.txt and "Lang" becomes DBBTDeleteIgnoreList-Lang.txt. Installer
+        /// code builds the same names inline and must stay in step.
+        /// </summary>
+        static string GetListFileName(string name)
+        {
+                  
+            if(name == "(Default)")
+            {
+                name = "";
+            }
+            else
+            {
+                name = "-"+name;
+            }
+
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDeleteIgnoreList" + name + ".txt");
+        }
+
+          
+       
+
+
+        private void btnProfileEdit_Click(object sender, EventArgs e)
+        {
+            if(lbProfiles.SelectedItem==null)
+            {
+                SetStatus("Must select a list to edit");
+                return;
+            }
+
+            string filename=GetListFileName(lbProfiles.SelectedItem.ToString());
+
+            // A list without a file is created from the template first, so opening it always shows
+            // the syntax help.
+            if(File.Exists(filename)==false)
+            {
+                using (StreamWriter sw = new StreamWriter((Stream)File.Create(filename)))
+                {
+                    sw.WriteLine("#This file contains a list of strings to look for in the BAR file MANIFEST.MF file package name.");
+                    sw.WriteLine("#Lines starting with # are ignored as comments");
+                    sw.WriteLine("#Blank lines, and lines with 3 or less letters are ignored.");
+                    sw.WriteLine("#Spaces at the beginning or end of a line are also ignored.");
+                    sw.WriteLine("#Lines starting with a ! are apps that will never be ignored/deleted.  Useful for language files, list the one you want first, then a generic one to ignore/delete the rest.");
+
+                    sw.WriteLine("#This is useful to speed up installs if you want to always ignore sys.retaildemo for example");
+                    sw.WriteLine("");
+                    sw.WriteLine("#Example, always protect sys.data.imf.root - uncomment next 2 lines to protect english language, then allow the rest to be ignored/deleted");
+                    sw.WriteLine("!sys.data.imf.root");
+                    sw.WriteLine("#!sys.data.imf.en_US");
+                    sw.WriteLine("#sys.data.imf");
+                    sw.WriteLine("#!sys.data.nuance_ve.ENG");
+                    sw.WriteLine("#!sys.data.nuance_ve.common");
+                    sw.WriteLine("#!sys.data.nuance_vocon.enu");
+                    sw.WriteLine("#sys.data.nuance");
+                    sw.WriteLine("#sys.retaildemo");
+                    sw.Flush();
+                }
+            }
+
+            if(File.Exists(filename))
+            {
+                // Opens the file in whatever program is associated with .txt.
+                Process.Start(filename);
+            }
+
+        }
+
+        private void btnProfileOpen_Click(object sender, EventArgs e)
+        {
+            Process.Start(AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        private void ProfileManager_VisibleChanged(object sender, EventArgs e)
+        {
+            if (BoxProfileManager.Visible == true)
+            {
+                LoadProfileManager();
+            }
+        }
+        /// <summary>
+        /// "(Default)" always comes first. Names longer than 15 characters are not listed, though
+        /// their files remain on disk.
+        /// </summary>
+        static string[] getlists()
+        {
+            List<string> lists=new List<string>();
+
+            lists.Add("(Default)");
+            string[] files=Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "DBBTDeleteIgnoreList-*.txt");
+            foreach(string file in files)
+            {
+                string listname = Path.GetFileNameWithoutExtension(file).Replace("DBBTDeleteIgnoreList-","");
+                if(listname.Length<=15)
+                {
+                    lists.Add(listname);
+                }
+            }
+            return lists.ToArray();
+
+
+        }
+        void LoadProfileManager()
+        {
+
+            lbProfiles.Items.Clear();
+            
+
+            foreach (string list in getlists())
+            {
+                lbProfiles.Items.Add(list);
+            }
+
+            // The list buttons stay disabled until a list is selected, since each acts on the
+            // selection.
+            bool Enabled = false;
+
+            btnProfileDelete.Enabled = Enabled;
+            btnProfileCopy.Enabled = Enabled;
+            btnProfileEdit.Enabled = Enabled;
+            btnProfileRename.Enabled = Enabled;
+        }
+
+        private void btnInstallerManageLists_Click(object sender, EventArgs e)
+        {
+            ShowBox(BoxProfileManager);
+        }
+
+        private void btnAppsManageLists_Click(object sender, EventArgs e)
+        {
+            ShowBox(BoxProfileManager);
+        }
+
+        private void btnProfileRefresh_Click(object sender, EventArgs e)
+        {
+            LoadProfileManager();
+        }
+
+        private void lbProfiles_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool Enabled = (lbProfiles.SelectedItem != null);
+
+            btnProfileDelete.Enabled = Enabled;
+            btnProfileCopy.Enabled = Enabled;
+            btnProfileEdit.Enabled = Enabled;
+            btnProfileRename.Enabled = Enabled;
+        }
+
+        /// <summary>
+        /// Only letters, digits, spaces and control keys are accepted. That keeps list names usable
+        /// inside a file name.
+        /// </summary>
+        private void txtListName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (Char.IsLetterOrDigit(e.KeyChar))
+            {
+
+                return;
+            }
+            else if (Char.IsWhiteSpace(e.KeyChar))
+            {
+
+                return;
+            }
+            else if (Char.IsControl(e.KeyChar))
+            {
+
+                return;
+            }
+            e.Handled = true;
+        }
+
+        private void btnProfileCopy_Click(object sender, EventArgs e)
+        {
+            if (lbProfiles.SelectedItem == null)
+            {
+                return;
+            }
+            string name = txtListName.Text.Trim();
+            if (name.Length < 1)
+            {
+                SetStatus("Must enter a name for the new list");
+                return;
+            }
+
+            // Copying never overwrites; an existing target name is refused.
+            if (File.Exists(GetListFileName(name)))
+            {
+                SetStatus(String.Format("A list by the name of {0} already exists", name));
+                return;
+            }
+
+            try
+            {
+                File.Copy(GetListFileName(lbProfiles.SelectedItem.ToString()), GetListFileName(name));
+                txtListName.Text = "";
+                lbProfiles.Items.Add(name);
+                
+            }
+            catch(Exception exc) { SetStatus("Cound not copy because : "+exc.Message); }
+
+        }
+
+        private void btnProfileAdd_Click(object sender, EventArgs e)
+        {
+            string name = txtListName.Text.Trim();
+            if(name.Length<1)
+            {
+                SetStatus("Must enter a name for the new list");
+                return;
+            }
+            if(File.Exists(GetListFileName(name)))
+            {
+                SetStatus(String.Format("A list by the name of {0} already exists", name));
+                return;
+            }
+
+            // The new name appears before its file exists. Edit then creates the file from the
+            // template and opens it.
+            lbProfiles.Items.Add(name);
+            lbProfiles.SelectedItem = name;
+            txtListName.Text="";
+
+            this.btnProfileEdit_Click(sender, e);
+        }
+
+        private void btnProfileRename_Click(object sender, EventArgs e)
+        {
+            if (lbProfiles.SelectedItem == null)
+            {
+                return;
+            }
+            string name = txtListName.Text.Trim();
+            if (name.Length < 1)
+            {
+                SetStatus("Must enter a new name for the list");
+                return;
+            }
+
+            if (File.Exists(GetListFileName(name)))
+            {
+                SetStatus(String.Format("A list by the name of {0} already exists", name));
+                return;
+            }
+
+            try
+            {
+                // The list entry is swapped only after the move succeeds.
+                File.Move(GetListFileName(lbProfiles.SelectedItem.ToString()), GetListFileName(name));
+                lbProfiles.Items.Remove(lbProfiles.SelectedItem);
+                txtListName.Text = "";
+                lbProfiles.Items.Add(name);
+                
+            }
+            catch (Exception exc) { SetStatus("Cound not Rename because : " + exc.Message); }
+        }
+
+        private void cbinstallerList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // loadinglists is set while the combo is refilled, so programmatic selection does not
+            // overwrite the saved choice. The setting is stored here but not saved to disk.
+            if (loadinglists == true)
+            {
+                return;
+            }
+
+
+
+            Properties.Settings.Default.InstallerList = cbinstallerList.Text;
+        }
+
+        private void cbdeleteList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (loadinglists == true)
+            {
+                return;
+            }
+
+
+
+            Properties.Settings.Default.DeleteList = cbdeleteList.Text;
+        }
+
+        private void DeviceInfoBox_VisibleChanged(object sender, EventArgs e)
+        {
+            if (BoxDeviceInfo.Visible == false)
+            {
+                return;
+            }
+
+            // Refills the delete-list combo every time the box becomes visible. That picks up
+            // lists created or renamed in the manager.
+            loadinglists = true;
+            cbdeleteList.Items.Clear();
+
+            foreach (string list in getlists())
+            {
+                cbdeleteList.Items.Add(list);
+            }
+            try
+            {
+                if (cbdeleteList.Items.Contains("(Default)") == false)
+                {
+                    cbdeleteList.Items.Add("(Default)");
+                    cbdeleteList.Text = "(Default)";
+                    cbdeleteList.SelectedItem = "(Default)";
+                }
+
+                // A saved list that no longer exists falls back to "(Default)".
+                if (cbdeleteList.Items.Contains(Properties.Settings.Default.DeleteList.ToString()))
+                {
+                    cbdeleteList.Text = Properties.Settings.Default.DeleteList.ToString();
+                    cbdeleteList.SelectedItem = Properties.Settings.Default.DeleteList.ToString();
+                }
+                else
+                {
+                    cbdeleteList.SelectedItem = "(Default)";
+                }
+            }
+            catch { }
+            loadinglists = false;
+        }
+
+        private void btnRestoreBackupCancel_Click(object sender, EventArgs e)
+        {
+            ShowBox(BoxBackupManager);
+        }
+
+        private void txtDevicePassword_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Enter in the password box logs in, and the key is consumed so it does not beep.
+            if (e.KeyChar == '\r')
+            {
+                e.Handled = true;
+                btnDeviceLogin.PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Reveals the renamer and the debug log button. Only the overload with start = true also
+        /// switches verbose logging on.
+        /// </summary>
+        void enablesupermode()
+        {
+            supermode = true;
+            btnBarFileRenamer.Visible = true;
+            btnBarFileRenamer.Enabled = true;
+            btnSaveDebugLog.Visible = true;
+            btnSaveDebugLog.Enabled = true;
+        }
+
+        void enablesupermode(bool start)
+        {
+            enablesupermode();
+
+           
+            if (start == true)
+            {
+                p.superdebug = true;
+                btnSaveDebugLog.Text = "Save Debug Log";
+            }
+        }
+
+        /// <summary>
+        /// Typing "xyzzy" anywhere in the window, in any case, turns on super mode. After that the
+        /// handler detaches itself on the next key.
+        /// </summary>
+        private void BBTool_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (supermode == true)
+            {
+                this.KeyPress -= BBTool_KeyPress;
+                return;
+            }
+            if (Char.IsLetter(e.KeyChar))
+            {
+                string newchar = e.KeyChar.ToString().ToLower();
+
+                // The typed letters are kept in full, and only the end of the string is checked.
+                debugmodexy = debugmodexy + newchar;
+
+
+                if (debugmodexy.EndsWith("xyzzy"))
+                {
+                    enablesupermode();
+
+                }
+            }
+
+        }
+
+        private void btnBarFileRenamer_Click(object sender, EventArgs e)
+        {
+            ShowBox(BoxBarFileRenamer);
+        }
+
+        /// <summary>
+        /// Renames a .bar to "&lt;manifest id&gt;.bar" in the same folder and records the change
+        /// for undo. Files without META-INF/MANIFEST.MF are left alone without a log entry.
+        /// </summary>
+        void RenameBarFile(string filename)
+        {
+            try
+            {
+
+                ZipArchive za = ZipFile.OpenRead(filename);
+                ZipArchiveEntry zae = za.GetEntry("META-INF/MANIFEST.MF");
+                if (zae == null) { return; }
+
+                MemoryStream ms = new MemoryStream();
+
+                ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zae.Open(), ms);
+
+                List<string> missinglibs;
+                string manifestid = RenamerParseManifest(ms, out missinglibs);
+
+                // The archive is disposed before File.Move, because its open handle would block
+                // the rename.
+                ms.Dispose();
+                za.Dispose();
+                string newname = Path.Combine(Path.GetDirectoryName(filename), manifestid) + ".bar";
+                 // An existing target is never overwritten, so two packages with the same id keep
+                 // the first name.
+                 if (File.Exists(newname))
+                 {
+                     RenamerLog("Cannot Rename " + Path.GetFileName(filename) + " because " + newname + " already exists");
+                 }
+                 else
+                 {
+                     File.Move(filename, newname);
+                     RenamerLog(Path.GetFileName(filename) + " renamed to " + Path.GetFileName(newname));
+                     UndoRename.Push(new renamerundo(filename, newname));
+                 }
+               
+
+               
+            }
+            catch (Exception exc)
+            {
+                RenamerLog(filename + " is not a bar file " + Environment.NewLine + exc.Message);
+            }
+        }
+
+        /// <summary>
+        /// Undoes renames newest first, so chained renames reverse in the right order. Entries that
+        /// fail are logged and dropped. Setting Cancel stops after the current entry.
+        /// </summary>
+        public void UndoRenamer()
+        {
+
+            while (UndoRename.Count > 0)
+            {
+
+                renamerundo ru = UndoRename.Pop();
+                try
+                {
+                    File.Move(ru.newname, ru.oldname);
+                    RenamerLog(Path.GetFileName(ru.newname) + " renamed to " + Path.GetFileName(ru.oldname));
+                }
+                catch (Exception exc)
+                {
+                    RenamerLog("Error renaming " + Path.GetFileName(ru.newname) + " to " + Path.GetFileName(ru.oldname) + " : " + exc.Message);
+
+                }
+
+                if (Cancel)
+                {
+                    break;
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// Prepends a line, newest at the top. It is called from worker threads too, so the update
+        /// is marshalled to the UI thread when needed.
+        /// </summary>
+        public void RenamerLog(string line)
+        {
+            MethodInvoker action = null;
+
+            if (txtRenamerLog.InvokeRequired)
+            {
+                if (action == null)
+                {
+                    action = delegate
+                    {
+                        txtRenamerLog.Text = line + Environment.NewLine + txtRenamerLog.Text; ;
+                        txtRenamerLog.Refresh();
+
+                    };
+                }
+
+
+                this.Invoke(action);
+            }
+            else
+            {
+                {
+                    txtRenamerLog.Text = line + Environment.NewLine + txtRenamerLog.Text;
+                    txtRenamerLog.Refresh();
+
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// The first click only turns on verbose logging. Later clicks write the collected log, as
+        /// UTF-8, to DBBTDebugLog.txt.
+        /// </summary>
+        private void btnSaveDebugLog_Click(object sender, EventArgs e)
+        {
+            if (p.superdebug == false)
+            {
+                p.superdebug = true;
+                btnSaveDebugLog.Text = "Save Debug Log";
+                SetStatus("Debug Modes Enabled");
+                return;
+            }
+            try
+            {
+                try
+                {
+              
+                    // The old log is deleted first because OpenWrite does not truncate.
+                    File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDebugLog.txt"));
+                    using (BinaryWriter sw = new BinaryWriter((Stream)File.OpenWrite(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDebugLog.txt"))))
+                    {
+
+                        sw.Write(UTF8Encoding.UTF8.GetBytes(p.sbdebug.ToString()));
+
+                    }
+
+                    MessageBox.Show("Debug Log saved to DBBTDebugLog.txt - debugging continues until the app is closed");
+                    Process.Start(AppDomain.CurrentDomain.BaseDirectory);
+
+                }
+                catch
+                {
+                    SetStatus("Error saving log");
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Refills the installer list combo on entry. loadinglists stops the refill from changing
+        /// the saved choice.
+        /// </summary>
+        private void BoxInstaller_Enter(object sender, EventArgs e)
+        {
+            loadinglists = true;
+            cbinstallerList.Items.Clear();
+
+            foreach (string list in getlists())
+            {
+                cbinstallerList.Items.Add(list);
+            }
+            try
+            {
+                if (cbinstallerList.Items.Contains("(Default)") == false)
+                {
+                    cbinstallerList.Items.Add("(Default)");
+                    cbinstallerList.Text = "(Default)";
+                    cbinstallerList.SelectedItem = "(Default)";
+                }
+
+                if (cbinstallerList.Items.Contains(Properties.Settings.Default.InstallerList.ToString()))
+                {
+                    cbinstallerList.Text = Properties.Settings.Default.InstallerList.ToString();
+                    cbinstallerList.SelectedItem = "(Default)";
+                    cbinstallerList.SelectedItem = Properties.Settings.Default.InstallerList.ToString();
+                }
+            }
+            catch { }
+            loadinglists = false;
+        }
+
+        private void btnCloseLog_Click(object sender, EventArgs e)
+        {
+            // Extends the results box over the area below the time label, down to 5 pixels above
+            // the box's bottom edge.
+            txtResults.Top = lblInstallerTimeRemaining.Top + lblInstallerTimeRemaining.Height + 3;
+            txtResults.Height = BoxInstaller.Height - txtResults.Top - 5;
+            Refresh();
+        }
+
+        private async void btnUndoRenames_Click(object sender, EventArgs e)
+        {
+            this.Cancel = true;
+
+            await Task.Run(() =>
+            {
+                this.UndoRenamer();
+            });
+        }
+
+        private void txtRenamerClearLog_Click(object sender, EventArgs e)
+        {
+            txtRenamerLog.Text = "";
+        }
+
+        private void cbUpdateDevice_CheckedChanged(object sender, EventArgs e)
+        {
+            // Updating the device itself disables the manual software fields and device choice,
+            // and clears the adaptive download.
+            chkAskSW.Enabled = (chkUpdateDevice.Checked == false);
+            chkAskSW.Checked = false;
+            txtAskForSW.Enabled = (chkUpdateDevice.Checked == false);
+            
+
+            txtMCC.Enabled = (chkUpdateDevice.Checked == false);
+            txtMNC.Enabled = (chkUpdateDevice.Checked == false);
+            cbDevice.Enabled = (chkUpdateDevice.Checked == false);
+
+
+            chkDownloadAdapt.Checked = false;
+        }
+
+        private void btnCancelAll_Click(object sender, EventArgs e)
+        {
+            StopButton.PerformClick();
+        }
+
+        private void chkAddAllFiles_CheckedChanged(object sender, EventArgs e)
+        {
+            // The two flags stop the all/one checkbox handlers from triggering each other
+            // endlessly.
+            if (checkoneinprogress)
+            {
+                return;
+            }
+
+            chkallinprogress = true;
+
+            chkAllCoreFiles.Checked = chkAddAllFiles.Checked;
+
+            chkAllDebrickFiles.Checked = chkAddAllFiles.Checked;
+
+            chkAllRadioFiles.Checked = chkAddAllFiles.Checked;
+
+            chkallinprogress = false;
+        }
+
+        private void CheckOneDL_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!chkallinprogress)
+            {
+                checkoneinprogress = true;
+                // "All" is checked only while every group is checked.
+                chkAddAllFiles.Checked = chkAllCoreFiles.Checked && chkAllDebrickFiles.Checked && chkAllRadioFiles.Checked;
+                checkoneinprogress = false;
+            }
+
+            chkDownloadAdapt.Checked = false;
+            // Adaptive download is offered only when no file group is selected.
+            chkDownloadAdapt.Enabled = !(chkAllCoreFiles.Checked || chkAllDebrickFiles.Checked || chkAllRadioFiles.Checked);
+        }
+
+        private void chkDownloadAdapt_EnabledChanged(object sender, EventArgs e)
+        {
+            // Install follows the adaptive download's enabled state and is cleared when disabled.
+            chkInstall.Enabled = chkDownloadAdapt.Enabled;
+            if (chkInstall.Enabled == false)
+            {
+                chkInstall.Checked = false;
+            }
+        }
+
+        private void btnZoomPlus_Click(object sender, EventArgs e)
+        {
+            {
+                // Growth stops once the size is above 15, so the largest reachable size is about
+                // 16.
+                if (Font.Size > 15) return;
+
+                Font = new System.Drawing.Font(Font.FontFamily, Font.Size + 1);
+
+                Properties.Settings.Default.FontSize = Font.Size;
+                Properties.Settings.Default.Save();
+                // The window is resized to fit the scaled controls: below the Disconnect button
+                // and to the right of the active box.
+                Height = btnDisconnect.Top + btnDisconnect.Height + 49;
+                Width = ActiveBox.Left + ActiveBox.Width + 23;
+            }
+        }
+
+        private void btnZoomMinus_Click(object sender, EventArgs e)
+        {
+            {
+                // Shrinking stops below 9. lblZoom resets to 8.25, the usual WinForms default
+                // size.
+                if (Font.Size < 9) return;
+
+                Font = new System.Drawing.Font(Font.FontFamily, Font.Size - 1);
+                Properties.Settings.Default.FontSize = Font.Size;
+                Properties.Settings.Default.Save();
+                Height = btnDisconnect.Top + btnDisconnect.Height + 49;
+                Width = ActiveBox.Left + ActiveBox.Width + 23;
+            }
+        }
+
+        private void lblZoom_Click(object sender, EventArgs e)
+        {
+            Font = new System.Drawing.Font(Font.FontFamily, 8.25f);
+            Properties.Settings.Default.FontSize = 8.25f;
+            Properties.Settings.Default.Save();
+            Height = btnDisconnect.Top + btnDisconnect.Height + 49;
+            Width = ActiveBox.Left + ActiveBox.Width + 23;
+        }
+
+        private void richTextBox1_LinkClicked(object sender, LinkClickedEventArgs e)
+        {
+            Process.Start(e.LinkText);
+        }
+
+        private void btnRenamerAddFile_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.CheckFileExists = true;
+            ofd.Multiselect = true;
+            ofd.Filter = "BAR Files|*.bar";
+            ofd.Title = "Select BAR files";
+            DialogResult dr = ofd.ShowDialog();
+            if (dr == DialogResult.OK && ofd.FileNames != null)
+            {
+                foreach (string fn in ofd.FileNames)
+                {
+                    try
+                    {
+                        this.RenameBarFile(fn);
+                
+                    }
+                    catch { }
+                }
+            }
+        }
+
+        private void btnRenamerAddFolder_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
+            {
+                dlg.ShowNewFolderButton = false;
+                DialogResult dr = dlg.ShowDialog();
+                if (dr == DialogResult.OK)
+                {
+                    string path = dlg.SelectedPath;
+                    if (System.IO.Directory.Exists(path))
+                    {
+                        try
+                        {
+                            // Stops at the next file once Cancel is set. Any exception while
+                            // listing ends the whole folder quietly.
+                            string[] files = System.IO.Directory.GetFiles(path, "*.bar", SearchOption.AllDirectories);
+                            foreach (string fl in files)
+                            {
+                                this.RenameBarFile(fl);
+                                Application.DoEvents();
+                                if (Cancel) { break; }
+
+                            }
+                        }
+                        catch { }
+                    }
+
+                }
+            }
+        }
+
+        private void btnCreateBackupShowDetails_Click(object sender, EventArgs e)
+        {
+            btnCreateBackupShowDetails.Visible = false;
+
+            lbBackupSelect.Visible = true;
+
+        }
+
+        private void cbBackupApps_CheckedChanged(object sender, EventArgs e)
+        {
+            selectbackupitems("app", cbBackupApps.Checked);
+        }
+
+        private void cbBackupMedia_CheckedChanged(object sender, EventArgs e)
+        {
+            selectbackupitems("media", cbBackupMedia.Checked);
+        }
+
+        private void cbBackupSettings_CheckedChanged(object sender, EventArgs e)
+        {
+            selectbackupitems("settings", cbBackupSettings.Checked);
+        }
+    }
+}
