@@ -547,14 +547,6 @@ namespace ValdaTra
             SplitAutoloader(true);
         }
 
-        private void RunRCFSExtract()
-        {
-            RCFSExtract rcfs = new RCFSExtract();
-            rcfs.RCFSProgress += re_RCFSProgress;
-            initCancel();
-            rcfs.RCFSBegin(ExtractFileName.Text.Trim(), 0, ExtractFileName.Text.Trim(), ref Cancel);
-        }
-
         private void RunBlitzExtract()
         {
             BeginExtractBlitz();
@@ -565,29 +557,14 @@ namespace ValdaTra
             BeginExtract();
         }
 
-        private void RunBuildBlitzAppList()
-        {
-            BuildBlitzAppList();
-        }
-
         private void RunAutoLoaderAppsDump()
         {
             BeginExtract(false, true, false);
         }
 
-        private void RunAutoLoaderAppsList()
-        {
-            BuildBlitzAppList();
-        }
-
         private void RunListApps()
         {
             BeginExtract(false, true, false);
-        }
-
-        private void RunBlitzList()
-        {
-            BuildBlitzAppList();
         }
 
         private void RunBlitzAppDump()
@@ -613,11 +590,6 @@ namespace ValdaTra
         private void RunListApps2()
         {
             BeginExtract(false, false, true);
-        }
-
-        private void RunDownloadStatus()
-        {
-            DownloadStatus();
         }
 
         private static bool IsTaskCompleted(Task a)

@@ -15,21 +15,6 @@ namespace ValdaTra
 {
     public partial class BBTool : Form
     {
-        private async void RunWorkA()
-        {
-            await Task.Run(new Action(WorkA));
-        }
-
-        private async void RunWorkB()
-        {
-            await Task.Run(new Action(WorkB));
-        }
-
-        private async void RunWorkC()
-        {
-            await Task.Run(new Action(WorkC));
-        }
-
         private async void OSInfo_Click(object sender, EventArgs e)
         {
             await Task.Run(() =>
@@ -138,7 +123,7 @@ namespace ValdaTra
                                             // manifest.
                                             if (entry.Name == "META-INF/MANIFEST.MF")
                                             {
-                                                StreamUtils.Copy(zipStream, manifest);
+                                                StreamUtils.Copy(zipStream, manifest, new byte[4096]);
                                             }
                                             else if (!entry.IsDirectory)
                                             {
@@ -171,7 +156,7 @@ namespace ValdaTra
                                     {
                                         throw new Exception("MANIFEST.MF not found");
                                     }
-                                    StreamUtils.Copy(archive.GetEntry("META-INF/MANIFEST.MF").Open(), manifest);
+                                    StreamUtils.Copy(archive.GetEntry("META-INF/MANIFEST.MF").Open(), manifest, new byte[4096]);
 
                                     foreach (ZipArchiveEntry entry in archive.Entries)
                                     {
@@ -309,11 +294,6 @@ namespace ValdaTra
             }
         }
 
-        private async void RunWorkD()
-        {
-            await Task.Run(new Action(WorkD));
-        }
-
         private async void ExtractBar_Click(object sender, EventArgs e)
         {
             string filename = ExtractFileName.Text;
@@ -341,11 +321,6 @@ namespace ValdaTra
             }
             // This runs even after a failure and replaces the error text in the status.
             SetStatus("BAR file extracted", false);
-        }
-
-        private async void RunWorkE()
-        {
-            await Task.Run(new Action(WorkE));
         }
 
         private async void ExtractApps_Click(object sender, EventArgs e)

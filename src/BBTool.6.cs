@@ -11,16 +11,6 @@ namespace ValdaTra
 {
     public partial class BBTool : Form
     {
-		private async void DisplayUpgradeInfo()
-		{
-			if (EFI.CAPStart > 0 && EFI.FileType == ExtractFileType.CAP)
-			{
-				await Task.Run(() => ShowUpdateFile());
-			}
-			else
-				SetStatus("Not an autoloader");			
-		}
-
         private async void VerifyBars()
 		{
 			List<Task<string>> taskList = new List<Task<string>>();

@@ -137,7 +137,7 @@ namespace ValdaTra
                                         {
                                             if (entry.Name == "META-INF/MANIFEST.MF")
                                             {
-                                                ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zIn, stommf);
+                                                ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zIn, stommf, new byte[4096]);
                                                 break;
                                             }
                                         }
@@ -152,7 +152,7 @@ namespace ValdaTra
                                     // root; if it does not, GetEntry returns null, and the
                                     // resulting exception is rethrown below as "Cannot use this
                                     // file", which ends the whole run.
-                                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(barFileOrZip.GetEntry("META-INF/MANIFEST.MF").Open(), stommf);
+                                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(barFileOrZip.GetEntry("META-INF/MANIFEST.MF").Open(), stommf, new byte[4096]);
                                 }
                             }
                             // The manifest buffer is rewound before each parse because reading it
@@ -640,39 +640,6 @@ namespace ValdaTra
 
 
 
-        public ListItem[] SplitListArray(string file)
-        {
-
-            string[] lines = File.ReadAllLines(file);
-            // The array is sized for every line and then shrunk to the non-blank count, so blank
-            // lines leave no null gaps in the result.
-            ListItem[] finalitems = new ListItem[lines.Length];
-            int counter = 0;
-            foreach (string line in lines)
-            {
-                if (line.Trim().Length > 0)
-                {
-                    // App lines are tested first, then filesystem lines; anything else falls back
-                    // to the BAR list.
-                    if (IsApp(line))
-                    {
-                        finalitems[counter] = new ListItem(AppList, this.GetFileName(line), line, "", true);
-                    }
-                    else if (IsFilesystem(line))
-                    {
-                        finalitems[counter] = new ListItem(FilesystemList, this.GetFileName(line), line, "", true);
-                    }
-                    else
-                    {
-                        finalitems[counter] = new ListItem(BarList, this.GetFileName(line), line, "", true);
-                    }
-                    counter++;
-                }
-            }
-            Array.Resize(ref finalitems, counter);
-            return finalitems;
-        }
-
         public void renamedestinationClick(object sender, EventArgs e)
         {
             if (lbBarFiles.SelectedItems.Count < 1)
@@ -707,28 +674,6 @@ namespace ValdaTra
             return sha.ComputeHash(buf);
         }
 
-        public void SetStatus(string status)
-        {
-            SetStatus(status, false);
-        }
-
-        private delegate void SetStatusCallback(string status, bool showlink);
-
-        public void SetStatus(string status, bool showlink)
-        {
-            // Status updates may come from worker threads; control changes must run on the UI
-            // thread, so the call is marshalled there and runs again.
-            if (InvokeRequired)
-            {
-                // this is a worker thread - delegate UI update to UI thread
-                Invoke(new SetStatusCallback(SetStatus), new object[] { status, showlink });
-                return;
-            }
-            lblCurrentProcess.Visible = showlink;
-            this.StatusBox.Text = status;
-            this.StatusBox.Refresh();
-
-        }
 
 
     }

@@ -19,7 +19,7 @@ namespace ValdaTra {
 			}
 			SetStatus("Undoing rename operation",true);
 			initCancel();
-			await Task.Run(() => es());
+			await Task.Run(() => UndoRenamer());
 			SetStatus("Undo complete",false);
 			CancelCancel();
 		}

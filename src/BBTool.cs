@@ -143,6 +143,7 @@ namespace ValdaTra {
                 SetStatus("Error getting device list for some reason.  Is the ValdaTraDeviceList.XML file available?");
                 p.DebugPrint("No device entries found");
             }
+            ExtractFileInfo.Devices = ListDeviceList;
 
         }
 
@@ -420,73 +421,8 @@ namespace ValdaTra {
         }
 
 
-        /// <summary>
-        /// Builds a backup request that selects every available category. Known category names are
-        /// mapped to short keys, and "Device Switch Applications" instead turns on the
-        /// essential-services option.
-        /// </summary>
-        private async void btnCreateBackup_Click(object sender, EventArgs e) {
-            ShowBox(BoxFileExtraction);
-            initCancel();
-
-            if (p == null || !p.isdeviceloggedin) {
-                SetStatus("Phone needs to be attached", false);
-                return;
-            }
-
-            if (p.BackupRestoreDetails.Count < 0) {
-                await Task.Run(() => { p.GetAvailableBackups(); });
-            }
-
-            p.BackupRestoreDetails.Clear();
-            try {
-                // All misc options are reset to false before this run's options are added.
-                p.BackupRestoreMiscOptions.Keys.ToList().ForEach(k => p.BackupRestoreMiscOptions[k] = false);
-                foreach (var detail in p.AvailableBackups) {
-                    switch (detail.name) {
-                        case "Apps Data": p.BackupRestoreDetails.Add(BackupHelpers.MakeBackupDetails("app", detail)); continue;
-                        case "Media Files": p.BackupRestoreDetails.Add(BackupHelpers.MakeBackupDetails("media", detail)); continue;
-                        case "Settings": p.BackupRestoreDetails.Add(BackupHelpers.MakeBackupDetails("settings", detail)); continue;
-                        case "General Data": p.BackupRestoreDetails.Add(BackupHelpers.MakeBackupDetails("pim", detail)); continue;
-                        case "Device Switch Applications": p.BackupRestoreMiscOptions.Add("BackupEssentialServices", true); continue;
-                    }
-                }
-                p.BackupRestoreDetails.Keys.ToList().ForEach(k => p.BackupRestoreDetails[k].selected = true);
-                
-            } catch {}
-
-            ShowBox(BoxDownloadStatus);
-            // The third argument is true on this path. The options-box path below calls Backup
-            // without it.
-            await p.Backup(BackupEventTask, GetBackupFullFilename(), true);
-            SetStatus("Done");
-            CancelCancel();
-            ShowBox(BoxBackupManager);
-            GetBackupList();
-        }
-
         private void btnBackupOptionsCancel_Click(object sender, EventArgs e) {
             ShowBox(BoxBackupManager);
-        }
-
-        private async void btnBackupOptionsStart_Click(object sender, EventArgs e) {
-            ShowBox(BoxFileExtraction);
-            initCancel();
-
-            if (p.BackupRestoreMiscOptions["BackupEssentialServices"]) {
-                await Task.Run(() => p.PrepareEssentialServices(WorkDirectory));
-            }
-
-            // Progress is reported once a second from a timer thread. SetStatus marshals the label
-            // update to the UI thread.
-            System.Threading.Timer statusTimer = new System.Threading.Timer(BackupStatus, null, 1000, 1000);
-            ShowBox(BoxDownloadStatus);
-            await p.Backup(BackupEventTask, GetBackupFullFilename());
-            SetStatus("Done");
-            statusTimer.Dispose();
-            CancelCancel();
-            ShowBox(BoxBackupManager);
-            GetBackupList();
         }
 
         /// <summary>
@@ -669,7 +605,7 @@ namespace ValdaTra {
                                 var ent = backupFile.GetEntry("Manifest.xml");
                                 if (ent == null) throw new Exception("Manifest.xml not found");
                                 
-                                ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(ent.Open(), ms);
+                                ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(ent.Open(), ms, new byte[4096]);
                                 ms.Seek(0, SeekOrigin.Begin);
                                 StreamReader sr = new StreamReader(ms);
                                 (BackupFileList.SelectedItem as ListItem).backupmanifest = sr.ReadToEnd();

@@ -1,0 +1,87 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ValdaTra.Tests {
+	/// <summary>
+	/// Reaches the form's private controls and members the way its own handlers do.
+	/// </summary>
+	static class FormHelpers {
+		const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+		public static T Get<T>(object owner, string name) {
+			return (T)owner.GetType().GetField(name, All).GetValue(owner);
+		}
+
+		public static void Set(object owner, string name, object value) {
+			owner.GetType().GetField(name, All).SetValue(owner, value);
+		}
+
+		public static object Call(object owner, string name, params object[] args) {
+			foreach (MethodInfo m in owner.GetType().GetMethods(All))
+				if (m.Name == name && m.GetParameters().Length == args.Length)
+					return m.Invoke(owner, args);
+			throw new MissingMethodException(name);
+		}
+
+		public static void Click(Form form, string button) {
+			Get<Button>(form, button).PerformClick();
+			Pump(() => true, 200);
+		}
+
+		/// <summary>Runs the message loop until the condition holds; false when the time ran out.</summary>
+		public static bool Pump(Func<bool> until, int milliseconds = 20000) {
+			Stopwatch sw = Stopwatch.StartNew();
+			while (true) {
+				Application.DoEvents();
+				if (until() || sw.ElapsedMilliseconds > milliseconds)
+					return until();
+				Thread.Sleep(20);
+			}
+		}
+
+		/// <summary>
+		/// Runs the action while a timer presses the named button on the first dialog that shows one.
+		/// </summary>
+		public static void Answer(string button, Action action) {
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 }) {
+				timer.Tick += (s, e) => {
+					foreach (Form f in Application.OpenForms)
+						if (!(f is BBTool)) {
+							Button b = FindButton(f, button);
+							if (b != null) {
+								timer.Stop();
+								b.PerformClick();
+								return;
+							}
+						}
+				};
+				timer.Start();
+				action();
+			}
+		}
+
+		static Button FindButton(Control parent, string text) {
+			foreach (Control c in parent.Controls) {
+				if (c is Button && c.Text.Replace("&", "") == text)
+					return (Button)c;
+				Button inner = FindButton(c, text);
+				if (inner != null)
+					return inner;
+			}
+			return null;
+		}
+
+		public static BBTool Open(params string[] args) {
+			BBTool form = new BBTool(args);
+			form.Show();
+			Pump(() => true, 300);
+			return form;
+		}
+	}
+}
