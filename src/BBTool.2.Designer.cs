@@ -970,7 +970,7 @@ partial class BBTool
 		this.lblInstallerTimeRemaining.Name = "lblInstallerTimeRemaining";
 		this.lblInstallerTimeRemaining.Size = new System.Drawing.Size(360, 16);
 		this.lblInstallerTimeRemaining.TabIndex = 5;
-		this.lblInstallerTimeRemaining.Text = "lblInstallerTimeRemaining";
+		this.lblInstallerTimeRemaining.Text = "";
 		// 
 		// lbBarFiles
 		// 
@@ -1020,7 +1020,7 @@ partial class BBTool
 		// 
 		this.chkUpgradeOnly.Location = new System.Drawing.Point(8, 17);
 		this.chkUpgradeOnly.Name = "chkUpgradeOnly";
-		this.chkUpgradeOnly.Size = new System.Drawing.Size(130, 16);
+		this.chkUpgradeOnly.Size = new System.Drawing.Size(157, 16);
 		this.chkUpgradeOnly.TabIndex = 0;
 		this.chkUpgradeOnly.Text = "Only Install upgrades";
 		// 
@@ -1036,17 +1036,17 @@ partial class BBTool
 		// 
 		this.chkSmartRadioOS.Checked = true;
 		this.chkSmartRadioOS.CheckState = System.Windows.Forms.CheckState.Checked;
-		this.chkSmartRadioOS.Location = new System.Drawing.Point(140, 17);
+		this.chkSmartRadioOS.Location = new System.Drawing.Point(170, 17);
 		this.chkSmartRadioOS.Name = "chkSmartRadioOS";
-		this.chkSmartRadioOS.Size = new System.Drawing.Size(160, 16);
+		this.chkSmartRadioOS.Size = new System.Drawing.Size(200, 16);
 		this.chkSmartRadioOS.TabIndex = 0;
 		this.chkSmartRadioOS.Text = "Auto-Detect OS and Radio";
 		// 
 		// btnInstallerManageLists
 		// 
-		this.btnInstallerManageLists.Location = new System.Drawing.Point(236, 209);
+		this.btnInstallerManageLists.Location = new System.Drawing.Point(236, 208);
 		this.btnInstallerManageLists.Name = "btnInstallerManageLists";
-		this.btnInstallerManageLists.Size = new System.Drawing.Size(84, 20);
+		this.btnInstallerManageLists.Size = new System.Drawing.Size(84, 24);
 		this.btnInstallerManageLists.TabIndex = 2;
 		this.btnInstallerManageLists.Text = "Manage Lists";
 		this.btnInstallerManageLists.UseVisualStyleBackColor = true;
@@ -1093,9 +1093,9 @@ partial class BBTool
 		// btnVerifyBarFiles
 		// 
 		this.btnVerifyBarFiles.FlatStyle = System.Windows.Forms.FlatStyle.System;
-		this.btnVerifyBarFiles.Location = new System.Drawing.Point(292, 20);
+		this.btnVerifyBarFiles.Location = new System.Drawing.Point(292, 183);
 		this.btnVerifyBarFiles.Name = "btnVerifyBarFiles";
-		this.btnVerifyBarFiles.Size = new System.Drawing.Size(84, 20);
+		this.btnVerifyBarFiles.Size = new System.Drawing.Size(84, 23);
 		this.btnVerifyBarFiles.TabIndex = 1;
 		this.btnVerifyBarFiles.Text = "Show Details";
 		this.btnVerifyBarFiles.UseVisualStyleBackColor = true;
@@ -1742,13 +1742,13 @@ partial class BBTool
 		// 
 		this.StatusLabel.Location = new System.Drawing.Point(6, 232);
 		this.StatusLabel.Name = "StatusLabel";
-		this.StatusLabel.Size = new System.Drawing.Size(124, 148);
+		this.StatusLabel.Size = new System.Drawing.Size(124, 144);
 		this.StatusLabel.TabIndex = 34;
 		this.StatusLabel.Text = "";
 		// 
 		// StopButton
 		// 
-		this.StopButton.Location = new System.Drawing.Point(6, 384);
+		this.StopButton.Location = new System.Drawing.Point(6, 380);
 		this.StopButton.Name = "StopButton";
 		this.StopButton.Size = new System.Drawing.Size(124, 28);
 		this.StopButton.TabIndex = 35;
@@ -1758,15 +1758,15 @@ partial class BBTool
 		// 
 		// lblDevicePassword
 		// 
-		this.lblDevicePassword.Location = new System.Drawing.Point(6, 416);
+		this.lblDevicePassword.Location = new System.Drawing.Point(6, 412);
 		this.lblDevicePassword.Name = "lblDevicePassword";
-		this.lblDevicePassword.Size = new System.Drawing.Size(124, 13);
+		this.lblDevicePassword.Size = new System.Drawing.Size(124, 16);
 		this.lblDevicePassword.TabIndex = 36;
 		this.lblDevicePassword.Text = "Device password:";
 		// 
 		// txtDevicePassword
 		// 
-		this.txtDevicePassword.Location = new System.Drawing.Point(6, 431);
+		this.txtDevicePassword.Location = new System.Drawing.Point(6, 430);
 		this.txtDevicePassword.Name = "txtDevicePassword";
 		this.txtDevicePassword.PasswordChar = '*';
 		this.txtDevicePassword.Size = new System.Drawing.Size(124, 20);

@@ -44,7 +44,7 @@ namespace ValdaTra
             {
                 if (p.isdeviceconnected == false)
                 {
-                    p.Start();
+                    ConnectPhone();
                 }
             }
         }
