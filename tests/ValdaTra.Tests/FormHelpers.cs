@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
@@ -13,6 +15,26 @@ namespace ValdaTra.Tests {
 	/// </summary>
 	static class FormHelpers {
 		const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+		/// <summary>
+		/// Exceptions that reached the message loop; the window's handlers leave them there.
+		/// </summary>
+		public static readonly List<Exception> LoopExceptions = new List<Exception>();
+
+		static FormHelpers() {
+			Application.ThreadException += (s, e) => LoopExceptions.Add(e.Exception);
+		}
+
+		/// <summary>
+		/// Clicks a button whose handler ends by opening a file or folder in the desktop's program for
+		/// it. Mono cannot do that here and throws Win32Exception, after the handler's own work.
+		/// </summary>
+		public static void ClickOpening(Form form, string button) {
+			try {
+				Click(form, button);
+			} catch (Win32Exception) {
+			}
+		}
 
 		public static T Get<T>(object owner, string name) {
 			return (T)owner.GetType().GetField(name, All).GetValue(owner);
@@ -48,7 +70,7 @@ namespace ValdaTra.Tests {
 		/// <summary>
 		/// Runs the action while a timer presses the named button on the first dialog that shows one.
 		/// </summary>
-		public static void Answer(string button, Action action) {
+		public static void Answer(string button, Action action, Action<Form> prepare = null) {
 			using (var timer = new System.Windows.Forms.Timer { Interval = 100 }) {
 				timer.Tick += (s, e) => {
 					foreach (Form f in Application.OpenForms)
@@ -56,6 +78,7 @@ namespace ValdaTra.Tests {
 							Button b = FindButton(f, button);
 							if (b != null) {
 								timer.Stop();
+								prepare?.Invoke(f);
 								b.PerformClick();
 								return;
 							}
