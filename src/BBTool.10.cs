@@ -4,7 +4,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace ValdaTra
@@ -149,12 +148,12 @@ namespace ValdaTra
         }
 
         /// <summary>
-        /// The OSInformation button's work: the same text as GetOSInfo(), with the window locked
-        /// while the file is read. OSInfo_Click unlocks it when it reports.
+        /// The OSInformation button's work: the same text as GetOSInfo(). The window is not locked,
+        /// since OSInfo_Click's error path does not unlock it.
         /// </summary>
         private string GetOSInfo(object sender)
         {
-            SetStatus("Reading OS Information", true);
+            SetStatus("Reading OS Information");
             return GetOSInfo();
         }
 

@@ -45,7 +45,7 @@ namespace ValdaTra.Tests {
 		}
 
 		public static string TempDir() {
-			string dir = Path.Combine(Path.GetTempPath(), "valdatra-" + Guid.NewGuid().ToString("N"));
+			string dir = Path.Combine(FormHelpers.TestFiles, Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			return dir;
 		}

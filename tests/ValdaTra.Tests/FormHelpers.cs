@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,8 +25,38 @@ namespace ValdaTra.Tests {
 		/// </summary>
 		public static readonly List<Exception> LoopExceptions = new List<Exception>();
 
+		static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
+
+		/// <summary>The files the tests make; emptied when a run starts.</summary>
+		public static readonly string TestFiles = Path.Combine(Path.GetTempPath(), "valdatra-tests");
+
 		static FormHelpers() {
+			if (Directory.Exists(TestFiles))
+				Directory.Delete(TestFiles, true);
 			Application.ThreadException += (s, e) => LoopExceptions.Add(e.Exception);
+			var ui = new Thread(() => { foreach (Action work in uiWork.GetConsumingEnumerable()) work(); }) { IsBackground = true };
+			ui.Start();
+		}
+
+		/// <summary>
+		/// Runs a test on the one thread that owns every window, as the program's own Main thread does:
+		/// Mono posts the handlers' awaits back to the first thread that showed a window.
+		/// </summary>
+		public static void OnUiThread(Action test) {
+			ExceptionDispatchInfo failure = null;
+			using (var done = new ManualResetEventSlim()) {
+				uiWork.Add(() => {
+					try {
+						test();
+					} catch (Exception e) {
+						failure = ExceptionDispatchInfo.Capture(e);
+					} finally {
+						done.Set();
+					}
+				});
+				done.Wait();
+			}
+			failure?.Throw();
 		}
 
 		/// <summary>
@@ -68,25 +102,30 @@ namespace ValdaTra.Tests {
 		}
 
 		/// <summary>
-		/// Runs the action while a timer presses the named button on the first dialog that shows one.
+		/// Runs the action while a timer presses the named button on each dialog that shows one.
 		/// </summary>
 		public static void Answer(string button, Action action, Action<Form> prepare = null) {
 			using (var timer = new System.Windows.Forms.Timer { Interval = 100 }) {
 				timer.Tick += (s, e) => {
-					foreach (Form f in Application.OpenForms)
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 						if (!(f is BBTool)) {
 							Button b = FindButton(f, button);
 							if (b != null) {
-								timer.Stop();
 								prepare?.Invoke(f);
 								b.PerformClick();
-								return;
 							}
 						}
 				};
 				timer.Start();
 				action();
 			}
+		}
+
+		/// <summary>
+		/// Runs the action while a timer types the path into the file dialog it opens and presses the button.
+		/// </summary>
+		public static void ChooseFile(string button, string path, Action action) {
+			Answer(button, action, dialog => dialog.Controls.Cast<Control>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = path);
 		}
 
 		static Button FindButton(Control parent, string text) {

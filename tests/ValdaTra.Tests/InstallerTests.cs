@@ -31,7 +31,7 @@ namespace ValdaTra.Tests {
 		}
 
 		[Fact]
-		public void InstallsBarsAndZippedBarsAndSkipsOlderVersions() {
+		public void InstallsBarsAndZippedBarsAndSkipsOlderVersions() => OnUiThread(() => {
 			string dir = Bars.TempDir();
 			string zip = Path.Combine(dir, "bundle.zip");
 			using (ZipArchive za = ZipFile.Open(zip, ZipArchiveMode.Create)) {
@@ -62,10 +62,10 @@ namespace ValdaTra.Tests {
 				Click(form, "btnBarClear");
 				Assert.Empty(list.Items);
 			}
-		}
+		});
 
 		[Fact]
-		public void TestModeReportsWithIgnoreListAndSendsNothing() {
+		public void TestModeReportsWithIgnoreListAndSendsNothing() => OnUiThread(() => {
 			string dir = Bars.TempDir();
 			string listFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDeleteIgnoreList-IgnoreTest.txt");
 			File.WriteAllLines(listFile, new[] { "# test", "!com.example.keep", "com.example" });
@@ -89,10 +89,10 @@ namespace ValdaTra.Tests {
 			} finally {
 				File.Delete(listFile);
 			}
-		}
+		});
 
 		[Fact]
-		public void MoreThanOneOSAsksWhichToUse() {
+		public void MoreThanOneOSAsksWhichToUse() => OnUiThread(() => {
 			string dir = Bars.TempDir();
 			string os = "Package-Description: System firmware" + Environment.NewLine + "Package-Type: system.signed" + Environment.NewLine;
 			using (var phone = new PhoneStandIn())
@@ -110,10 +110,10 @@ namespace ValdaTra.Tests {
 				Answer("Cancel", () => results = Install(form));
 				Assert.StartsWith("Cancelled", results);
 			}
-		}
+		});
 
 		[Fact]
-		public void ShowDetailsReportsEachFaultOfEachBar() {
+		public void ShowDetailsReportsEachFaultOfEachBar() => OnUiThread(() => {
 			string dir = Bars.TempDir();
 			using (BBTool form = Open()) {
 				Click(form, "InstallerButton");
@@ -133,10 +133,10 @@ namespace ValdaTra.Tests {
 				Assert.Contains("***extra.bar" + Environment.NewLine + "native/extra.txt found in BAR, but not in Manifest", results);
 				Assert.Contains("***unsigned.bar" + Environment.NewLine + "Bar file is not signed", results);
 			}
-		}
+		});
 
 		[Fact]
-		public void ListsManagerAddsCopiesRenamesAndDeletesLists() {
+		public void ListsManagerAddsCopiesRenamesAndDeletesLists() => OnUiThread(() => {
 			string Listed(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDeleteIgnoreList-" + name + ".txt");
 			using (BBTool form = Open()) {
 				Click(form, "InstallerButton");
@@ -175,6 +175,6 @@ namespace ValdaTra.Tests {
 				Assert.Contains("Renamed", Get<ComboBox>(form, "cbdeleteList").Items.Cast<string>());
 				File.Delete(Listed("Renamed"));
 			}
-		}
+		});
 	}
 }

@@ -19,7 +19,7 @@ namespace ValdaTra.Tests {
 		}
 
 		[Fact]
-		public void LogsInWithoutPasswordThenDisconnectsAndConnectsAgain() {
+		public void LogsInWithoutPasswordThenDisconnectsAndConnectsAgain() => OnUiThread(() => {
 			using (var phone = new PhoneStandIn())
 			using (BBTool form = Open(phone.Address)) {
 				Assert.True(Pump(() => Status(form).StartsWith("Logged in")), Status(form));
@@ -33,10 +33,10 @@ namespace ValdaTra.Tests {
 				Click(form, "btnDisconnect");
 				Assert.True(Pump(() => LoggedIn(form) && disconnect.Text == "Disconnect"), Status(form));
 			}
-		}
+		});
 
 		[Fact]
-		public void PasswordTypedWithEnterLogsInAndAWrongOneShowsAttemptsLeft() {
+		public void PasswordTypedWithEnterLogsInAndAWrongOneShowsAttemptsLeft() => OnUiThread(() => {
 			using (var phone = new PhoneStandIn("--password", "secret", "--retries", "5"))
 			using (BBTool form = Open(phone.Address)) {
 				Assert.True(Pump(() => Status(form).Contains("5 attempts")), Status(form));
@@ -50,10 +50,10 @@ namespace ValdaTra.Tests {
 				Call(form, "txtDevicePassword_KeyPress", password, new KeyPressEventArgs('\r'));
 				Assert.True(Pump(() => LoggedIn(form)), Status(form));
 			}
-		}
+		});
 
 		[Fact]
-		public void DeviceInfoListsQuickSelectsAndDeletesApps() {
+		public void DeviceInfoListsQuickSelectsAndDeletesApps() => OnUiThread(() => {
 			string list = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DBBTDeleteIgnoreList-QuickTest.txt");
 			using (var phone = new PhoneStandIn())
 			using (BBTool form = Open(phone.Address)) {
@@ -84,6 +84,6 @@ namespace ValdaTra.Tests {
 				Assert.Equal(names.Length - 1, apps.Items.Count);
 			}
 			File.Delete(list);
-		}
+		});
 	}
 }

@@ -5,7 +5,7 @@ using static ValdaTra.Tests.FormHelpers;
 namespace ValdaTra.Tests {
 	public class WindowTests {
 		[Fact]
-		public void NavigationButtonsShowTheirBoxes() {
+		public void NavigationButtonsShowTheirBoxes() => OnUiThread(() => {
 			using (BBTool form = Open()) {
 				foreach (var pair in new[] {
 					new[] { "BackupManagerButton", "BoxBackupManager", "BackupFileList" },
@@ -20,6 +20,6 @@ namespace ValdaTra.Tests {
 					Assert.True(Get<Control>(form, pair[2]).Visible, pair[2]);
 				}
 			}
-		}
+		});
 	}
 }

@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+using static ValdaTra.Tests.FormHelpers;
+
+namespace ValdaTra.Tests {
+	public class BackupTests {
+		static Label StatusLabel(BBTool form) => Get<Label>(form, "StatusLabel");
+
+		static BBTool LoggedIn(PhoneStandIn phone) {
+			BBTool form = Open(phone.Address);
+			Assert.True(Pump(() => StatusLabel(form).Text.StartsWith("Logged in")), StatusLabel(form).Text);
+			Click(form, "BackupManagerButton");
+			return form;
+		}
+
+		static void ChooseBackup(BBTool form) {
+			Click(form, "btnCreateBackup");
+			Assert.True(Pump(() => Get<GroupBox>(form, "BoxCreateBackup").Visible), StatusLabel(form).Text);
+		}
+
+		static void Backup(BBTool form, string file) {
+			ChooseFile("Save", file, () => Click(form, "btnCBStart"));
+			Assert.True(Pump(() => !StatusLabel(form).Text.StartsWith("Starting")), StatusLabel(form).Text);
+		}
+
+		[Fact]
+		public void BackupOfChosenCategoriesRestoresIntoThePhone() => OnUiThread(() => {
+			string file = Path.Combine(Bars.TempDir(), "phone.bbb");
+			using (var phone = new PhoneStandIn())
+			using (BBTool form = LoggedIn(phone)) {
+				ChooseBackup(form);
+				ListView choices = Get<ListView>(form, "lbBackupSelect");
+				Assert.Contains(choices.Items.Cast<ListViewItem>(), i => i.Text.StartsWith("media "));
+				Get<CheckBox>(form, "cbBackupMedia").Checked = false;
+				Assert.All(choices.Items.Cast<ListViewItem>(), i => Assert.Equal(!i.Text.StartsWith("media "), i.Checked));
+				Backup(form, file);
+				Assert.True(Get<GroupBox>(form, "BoxBackupManager").Visible);
+
+				string[] chosen = choices.CheckedItems.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+				using (ZipArchive zip = ZipFile.OpenRead(file)) {
+					var manifest = new XmlDocument();
+					using (var reader = new StreamReader(zip.GetEntry("Manifest.xml").Open()))
+						manifest.LoadXml(reader.ReadToEnd());
+					Assert.Equal(chosen.Length, manifest.SelectNodes("//Archive").Count);
+					Assert.Equal(chosen.Length, zip.Entries.Count(e => e.FullName.StartsWith("Archive/")));
+					Assert.Null(manifest.SelectSingleNode("//Archive[@id='media']"));
+				}
+
+				ChooseFile("Open", file, () => Click(form, "btnRestoreBackup"));
+				Assert.True(Get<GroupBox>(form, "BoxRestoreBackup").Visible, StatusLabel(form).Text);
+				Assert.Equal("phone.bbb", Get<Label>(form, "lblRestoreFileName").Text);
+				ListView restore = Get<ListView>(form, "lbRestoreSelect");
+				Assert.Equal(chosen, restore.Items.Cast<ListViewItem>().Select(i => i.Text));
+				Get<CheckBox>(form, "cbRestoreApps").Checked = false;
+				Assert.All(restore.Items.Cast<ListViewItem>(), i => Assert.Equal(!i.Text.StartsWith("app "), i.Checked));
+				string settings = Path.Combine(phone.StateDir, "restored", "settings.bin");
+				Click(form, "btnStartRestore");
+				Assert.True(Pump(() => Get<GroupBox>(form, "BoxBackupManager").Visible), StatusLabel(form).Text);
+				using (ZipArchive zip = ZipFile.OpenRead(file)) {
+					var entry = zip.Entries.Single(e => e.FullName.StartsWith("Archive/settings"));
+					using (var sent = new MemoryStream()) {
+						entry.Open().CopyTo(sent);
+						Assert.Equal(sent.ToArray(), File.ReadAllBytes(settings));
+					}
+				}
+				Assert.False(Directory.GetFiles(Path.Combine(phone.StateDir, "restored")).Any(f => Path.GetFileName(f).StartsWith("app")));
+			}
+		});
+
+		[Fact]
+		public void FailedBackupLeavesNoFileAndOtherBBIDHasNothingToRestore() => OnUiThread(() => {
+			string file = Path.Combine(Bars.TempDir(), "failed.bbb");
+			string other = Path.Combine(Bars.TempDir(), "other.bbb");
+			using (var first = new PhoneStandIn("--bbid", "first-id"))
+			using (BBTool form = LoggedIn(first)) {
+				ChooseBackup(form);
+				Backup(form, other);
+				Assert.True(File.Exists(other));
+				ChooseBackup(form);
+				first.Dispose();
+				Backup(form, file);
+				Assert.Equal("Backup failed", StatusLabel(form).Text);
+				Assert.False(File.Exists(file));
+			}
+			using (var second = new PhoneStandIn("--bbid", "second-id"))
+			using (BBTool form = LoggedIn(second)) {
+				ChooseFile("Open", other, () => Click(form, "btnRestoreBackup"));
+				Assert.Equal("Nothing to restore.  Does the file and phone have the same BBID?", StatusLabel(form).Text);
+			}
+		});
+
+		[Fact]
+		public void BackupManagerShowsFileDetailsAndDeletes() => OnUiThread(() => {
+			string file = Path.Combine(Bars.TempDir(), "manager.bbb");
+			using (var phone = new PhoneStandIn())
+			using (BBTool form = LoggedIn(phone)) {
+				ChooseBackup(form);
+				Backup(form, file);
+			}
+			using (BBTool form = Open()) {
+				Click(form, "BackupManagerButton");
+				ChooseFile("Open", file, () => Click(form, "btnAddBackupFile"));
+				ListBox files = Get<ListBox>(form, "BackupFileList");
+				Assert.Equal(new[] { "manager.bbb" }, files.Items.Cast<object>().Select(i => i.ToString()));
+				files.SelectedIndex = 0;
+				string info = Get<Label>(form, "InfoLabel").Text;
+				Assert.Contains("OS Version: 10.0.0.0", info);
+				Assert.Contains("Blackberry ID: 8f3c2a41-6b7d-4e59-9c12-3d4e5f607182", info);
+				Assert.Contains("Blackberry PIN: 2B1C3D4E", info);
+				Assert.Contains(string.Format("Size: {0:#,0}", new FileInfo(file).Length), info);
+				Answer("Yes", () => Click(form, "DeleteButton"));
+				Assert.False(File.Exists(file));
+				Assert.Empty(files.Items);
+			}
+		});
+	}
+}
