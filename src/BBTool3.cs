@@ -133,7 +133,7 @@ namespace ValdaTra
                 SetStatus("Done", false);
             }
             // This opens the output folder in the shell once extraction has finished.
-            if (OpenDirAfter) { System.Diagnostics.Process.Start(BaseSaveDir); }
+            if (OpenDirAfter && !IsRunningOnMono()) { System.Diagnostics.Process.Start(BaseSaveDir); }
             br.Close();
         }
         
@@ -790,7 +790,7 @@ if (E.FileType == ExtractFileType.osfullsigned || E.FileType == ExtractFileType.
         // Without an OS version, the board info is dropped and "Unknown Version" is shown.
         if (string.IsNullOrEmpty(ostring)) { SetStatus("Unknown Version", false); return; }
         // A board of "factory_sfi" is left out of the message.
-        SetStatus($"{(board == "factory_sfi" ? "" : board + " ")}OS Version {ostring}{(string.IsNullOrEmpty(temp) ? "" : " " + temp + " ")}Found", false);
+        SetStatus($"{(board == "factory_sfi" ? "" : board + " ")}OS Version {ostring}{(string.IsNullOrEmpty(temp) ? " " : " " + temp + " ")}Found", false);
     }
     else if (E.FileType == ExtractFileType.system)
     {
