@@ -27,8 +27,8 @@ namespace ValdaTra.Tests {
 
 		static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
 
-		/// <summary>The files the tests make; emptied when a run starts.</summary>
-		public static readonly string TestFiles = Path.Combine(Path.GetTempPath(), "valdatra-tests");
+		/// <summary>The files the tests make, one folder a run.</summary>
+		public static readonly string TestFiles = Path.Combine(Path.GetTempPath(), "valdatra-tests-" + Process.GetCurrentProcess().Id);
 
 		static FormHelpers() {
 			if (Directory.Exists(TestFiles))
