@@ -459,6 +459,7 @@ if (ts != null)
             if (r == System.Windows.Forms.DialogResult.OK)
             {
                 ExtractFileName.Text = EF.FileName;
+                HashFile.Text = EF.FileName;
             }
             // This runs even when the dialog is cancelled, so it re-detects whatever path is
             // already in the box.
