@@ -625,11 +625,9 @@ namespace ValdaTra
                             Application.DoEvents();
                         }
                         String folder = Path.GetDirectoryName(fscap.Name);
-                        // Opens the output folder before the writer is closed, so unflushed data
-                        // may not be in the file yet.
-                        System.Diagnostics.Process.Start(folder);
                         bwcap.Close();
                         fscap.Dispose();
+                        if (!IsRunningOnMono()) System.Diagnostics.Process.Start(folder);
                         if (Cancel == false)
                         {
                             SetStatus("Autoloader split is complete", false);

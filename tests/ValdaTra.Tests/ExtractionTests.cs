@@ -320,6 +320,13 @@ namespace ValdaTra.Tests {
 				Assert.Equal(radio, File.ReadAllBytes(Path.Combine(dir, parts[2])));
 				Assert.Equal(PinList, File.ReadAllBytes(Path.Combine(dir, parts[0])).Take(PinList.Length));
 
+				string cap = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Extracted_CAP.exe");
+				File.Delete(cap);
+				Click(form, "btnExtractCAP");
+				Assert.True(Pump(() => File.Exists(cap) && !Get<Control>(form, "StopButton").Visible), Status(form));
+				Assert.Equal("Autoloader split is complete", Status(form));
+				Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "autoloader.exe")).Take(0x50000), File.ReadAllBytes(cap));
+
 				string signed = Write(dir, "os.signed", os), info = Path.Combine(dir, "os.OSInfo.txt");
 				Choose(form, signed);
 				Click(form, "OSInformation");
