@@ -315,47 +315,28 @@ namespace ValdaTra
             initCancel();
             try
             {
-                if (EFI.FileSubType == ExtractFileSubType.blitzFolder)
+                // A folder's .bars are files, a zip's are entries; both are read the same way.
+                using (ZipArchive za = EFI.FileSubType == ExtractFileSubType.blitzFolder ? null : System.IO.Compression.ZipFile.OpenRead(EFI.Filename))
                 {
-                    List<string> bars = Directory.GetFiles(EFI.Filename, "*", SearchOption.AllDirectories)
-                        .Where(f => f.EndsWith(".bar", StringComparison.OrdinalIgnoreCase)).OrderBy(f => f).ToList();
+                    List<KeyValuePair<string, Func<Stream>>> bars = za == null
+                        ? Directory.GetFiles(EFI.Filename, "*", SearchOption.AllDirectories).OrderBy(f => f)
+                            .Select(f => new KeyValuePair<string, Func<Stream>>(f, () => new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.Read))).ToList()
+                        : za.Entries.Select(en => new KeyValuePair<string, Func<Stream>>(en.FullName, en.Open)).ToList();
+                    bars.RemoveAll(bar => !bar.Key.EndsWith(".bar", StringComparison.OrdinalIgnoreCase));
                     for (int i = 0; i < bars.Count && !Cancel; i++)
                     {
                         SetStatus("Getting app list " + (i + 1) + " of " + bars.Count);
                         try
                         {
-                            using (FileStream fs = new FileStream(bars[i], FileMode.Open, FileAccess.Read, FileShare.Read))
+                            using (Stream s = bars[i].Value())
                             {
-                                string app = GetBarAppName(fs);
+                                string app = GetBarAppName(s);
                                 if (app != null) { EFI.AppList.Add(app); }
                             }
                         }
                         catch (Exception ex)
                         {
-                            p.DebugPrint("Cannot read " + bars[i] + ": " + ex.Message);
-                        }
-                    }
-                }
-                else
-                {
-                    using (ZipArchive za = System.IO.Compression.ZipFile.OpenRead(EFI.Filename))
-                    {
-                        List<ZipArchiveEntry> bars = za.Entries.Where(en => en.FullName.EndsWith(".bar", StringComparison.OrdinalIgnoreCase)).ToList();
-                        for (int i = 0; i < bars.Count && !Cancel; i++)
-                        {
-                            SetStatus("Getting app list " + (i + 1) + " of " + bars.Count);
-                            try
-                            {
-                                using (Stream s = bars[i].Open())
-                                {
-                                    string app = GetBarAppName(s);
-                                    if (app != null) { EFI.AppList.Add(app); }
-                                }
-                            }
-                            catch (Exception ex)
-                            {
-                                p.DebugPrint("Cannot read " + bars[i].FullName + ": " + ex.Message);
-                            }
+                            p.DebugPrint("Cannot read " + bars[i].Key + ": " + ex.Message);
                         }
                     }
                 }
