@@ -65,7 +65,7 @@ namespace ValdaTra
                             writer.Flush();
                         }
                         // Opens the report with whatever program the shell has set for .txt files.
-                        Process.Start(infoFile);
+                        if (!IsRunningOnMono()) Process.Start(infoFile);
                         SetStatus("", false);
                     }
                     else
@@ -315,7 +315,7 @@ namespace ValdaTra
                     SetStatus(ex.StackTrace);
                 }
             });
-            if (Directory.Exists(extractpath))
+            if (Directory.Exists(extractpath) && !IsRunningOnMono())
             {
                 Process.Start(extractpath);
             }

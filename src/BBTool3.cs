@@ -130,7 +130,7 @@ namespace ValdaTra
             }
             else
             {
-                SetStatus("Done", false);
+                SetStatus(Cancel ? "Cancelled" : "Done", false);
             }
             // This opens the output folder in the shell once extraction has finished.
             if (OpenDirAfter && !IsRunningOnMono()) { System.Diagnostics.Process.Start(BaseSaveDir); }

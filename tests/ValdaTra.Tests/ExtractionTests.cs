@@ -330,7 +330,7 @@ namespace ValdaTra.Tests {
 				string signed = Write(dir, "os.signed", os), info = Path.Combine(dir, "os.OSInfo.txt");
 				Choose(form, signed);
 				Click(form, "OSInformation");
-				Assert.True(Pump(() => File.Exists(info) && Status(form).StartsWith("Could not open file")), Status(form));
+				Assert.True(Pump(() => File.Exists(info) && Status(form) == ""), Status(form));
 				string text = File.ReadAllText(info);
 				Assert.Contains("OS Version: 10.3.1.2726", text);
 				Assert.Contains("Board Config: qc8960", text);
@@ -391,6 +391,46 @@ namespace ValdaTra.Tests {
 				Click(form, "SaveBothHashes");
 				Assert.True(Pump(() => File.Exists(saved) && Get<Control>(form, "txtHashes").Text.StartsWith(expected)), "saved: " + File.Exists(saved) + " txt: " + Get<Control>(form, "txtHashes").Text);
 				Assert.Equal(expected, File.ReadAllText(saved));
+			}
+		});
+
+		[Fact]
+		public void StopCancelsExtractAppsAfterTheAppsAlreadyStarted() => OnUiThread(() => {
+			string[] apps = Enumerable.Range(0, 8).Select(i => "com.example.app" + i + "-1.0.0." + i).ToArray();
+			string image = Write(Bars.TempDir(), "qnx6.img", Image(apps));
+			using (BBTool form = Extraction()) {
+				Choose(form, image);
+				// Stop is pressed while the first app's name is shown; the extraction waits for that.
+				Label status = Get<Label>(form, "StatusLabel");
+				status.TextChanged += (s, e) => { if (status.Text.EndsWith(".bar")) Get<Button>(form, "StopButton").PerformClick(); };
+				Get<Button>(form, "FEExtractApps").PerformClick();
+				Assert.True(Pump(() => Get<Queue<string>>(form, "StatusQueue").Count(s => s == "Cancelled") == 2), Status(form));
+				Assert.Single(Directory.GetFiles(Path.ChangeExtension(image, "apps")));
+			}
+		});
+
+		[Fact]
+		public void VerifiesAndExtractsABar() => OnUiThread(() => {
+			string dir = Bars.TempDir(), big = string.Concat(Enumerable.Range(0, 400).Select(i => Guid.NewGuid())); // over 4 KiB when zipped
+			string good = Bars.Make(dir, "maps.bar", "com.example.maps", "3.0.0.1", change: (assets, manifest) => {
+				assets.Add("native/big.txt", big);
+				manifest.AppendLine("Archive-Asset-Name: native/big.txt").AppendLine("Archive-Asset-SHA-512-Digest: " + Bars.Digest(big));
+			});
+			string broken = Bars.Make(dir, "broken.bar", "com.example.maps", "3.0.0.1", change: (assets, manifest) => assets.Add("native/big.txt", big));
+			using (BBTool form = Extraction()) {
+				Choose(form, good);
+				Click(form, "VerifyBarButton");
+				Assert.True(Pump(() => Status(form) == "Done verifying BAR"), Status(form));
+				Click(form, "ExtractBarButton");
+				Assert.True(Pump(() => Status(form) == "BAR file extracted"), Status(form));
+				Assert.Equal(big, File.ReadAllText(Path.Combine(dir, "maps", "native", "big.txt")));
+				Assert.True(Get<Button>(form, "ExtractFileBrowse").Enabled);
+
+				Choose(form, broken);
+				Answer("OK", () => {
+					Click(form, "VerifyBarButton");
+					Assert.True(Pump(() => Status(form) == "Errors verifying BAR"), Status(form));
+				});
 			}
 		});
 	}
