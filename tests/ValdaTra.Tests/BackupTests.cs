@@ -9,30 +9,21 @@ using static ValdaTra.Tests.FormHelpers;
 
 namespace ValdaTra.Tests {
 	public class BackupTests {
-		static Label StatusLabel(BBTool form) => Get<Label>(form, "StatusLabel");
-
-		static BBTool LoggedIn(PhoneStandIn phone) {
-			BBTool form = Open(phone.Address);
-			Assert.True(Pump(() => StatusLabel(form).Text.StartsWith("Logged in")), StatusLabel(form).Text);
-			Click(form, "BackupManagerButton");
-			return form;
-		}
-
 		static void ChooseBackup(BBTool form) {
 			Click(form, "btnCreateBackup");
-			Assert.True(Pump(() => Get<GroupBox>(form, "BoxCreateBackup").Visible), StatusLabel(form).Text);
+			Assert.True(Pump(() => Get<GroupBox>(form, "BoxCreateBackup").Visible), Status(form));
 		}
 
 		static void Backup(BBTool form, string file) {
 			ChooseFile("Save", file, () => Click(form, "btnCBStart"));
-			Assert.True(Pump(() => !StatusLabel(form).Text.StartsWith("Starting")), StatusLabel(form).Text);
+			Assert.True(Pump(() => !Status(form).StartsWith("Starting")), Status(form));
 		}
 
 		[Fact]
 		public void BackupOfChosenCategoriesRestoresIntoThePhone() => OnUiThread(() => {
 			string file = Path.Combine(Bars.TempDir(), "phone.bbb");
 			using (var phone = new PhoneStandIn())
-			using (BBTool form = LoggedIn(phone)) {
+			using (BBTool form = OpenLoggedIn(phone, "BackupManagerButton")) {
 				ChooseBackup(form);
 				ListView choices = Get<ListView>(form, "lbBackupSelect");
 				Assert.Contains(choices.Items.Cast<ListViewItem>(), i => i.Text.StartsWith("media "));
@@ -52,7 +43,7 @@ namespace ValdaTra.Tests {
 				}
 
 				ChooseFile("Open", file, () => Click(form, "btnRestoreBackup"));
-				Assert.True(Get<GroupBox>(form, "BoxRestoreBackup").Visible, StatusLabel(form).Text);
+				Assert.True(Get<GroupBox>(form, "BoxRestoreBackup").Visible, Status(form));
 				Assert.Equal("phone.bbb", Get<Label>(form, "lblRestoreFileName").Text);
 				ListView restore = Get<ListView>(form, "lbRestoreSelect");
 				Assert.Equal(chosen, restore.Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -60,7 +51,7 @@ namespace ValdaTra.Tests {
 				Assert.All(restore.Items.Cast<ListViewItem>(), i => Assert.Equal(!i.Text.StartsWith("app "), i.Checked));
 				string settings = Path.Combine(phone.StateDir, "restored", "settings.bin");
 				Click(form, "btnStartRestore");
-				Assert.True(Pump(() => Get<GroupBox>(form, "BoxBackupManager").Visible), StatusLabel(form).Text);
+				Assert.True(Pump(() => Get<GroupBox>(form, "BoxBackupManager").Visible), Status(form));
 				using (ZipArchive zip = ZipFile.OpenRead(file)) {
 					var entry = zip.Entries.Single(e => e.FullName.StartsWith("Archive/settings"));
 					using (var sent = new MemoryStream()) {
@@ -77,20 +68,20 @@ namespace ValdaTra.Tests {
 			string file = Path.Combine(Bars.TempDir(), "failed.bbb");
 			string other = Path.Combine(Bars.TempDir(), "other.bbb");
 			using (var first = new PhoneStandIn("--bbid", "first-id"))
-			using (BBTool form = LoggedIn(first)) {
+			using (BBTool form = OpenLoggedIn(first, "BackupManagerButton")) {
 				ChooseBackup(form);
 				Backup(form, other);
 				Assert.True(File.Exists(other));
 				ChooseBackup(form);
 				first.Dispose();
 				Backup(form, file);
-				Assert.Equal("Backup failed", StatusLabel(form).Text);
+				Assert.Equal("Backup failed", Status(form));
 				Assert.False(File.Exists(file));
 			}
 			using (var second = new PhoneStandIn("--bbid", "second-id"))
-			using (BBTool form = LoggedIn(second)) {
+			using (BBTool form = OpenLoggedIn(second, "BackupManagerButton")) {
 				ChooseFile("Open", other, () => Click(form, "btnRestoreBackup"));
-				Assert.Equal("Nothing to restore.  Does the file and phone have the same BBID?", StatusLabel(form).Text);
+				Assert.Equal("Nothing to restore.  Does the file and phone have the same BBID?", Status(form));
 			}
 		});
 
@@ -98,7 +89,7 @@ namespace ValdaTra.Tests {
 		public void BackupManagerShowsFileDetailsAndDeletes() => OnUiThread(() => {
 			string file = Path.Combine(Bars.TempDir(), "manager.bbb");
 			using (var phone = new PhoneStandIn())
-			using (BBTool form = LoggedIn(phone)) {
+			using (BBTool form = OpenLoggedIn(phone, "BackupManagerButton")) {
 				ChooseBackup(form);
 				Backup(form, file);
 			}

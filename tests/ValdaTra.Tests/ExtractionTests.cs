@@ -216,8 +216,6 @@ namespace ValdaTra.Tests {
 			Pump(() => true, 200);
 		}
 
-		static string Status(BBTool form) => Get<Label>(form, "StatusLabel").Text;
-
 		static string[] Enabled(BBTool form) =>
 			new[] { "FEExtractApps", "SelectAppsButton", "FEDumpFiles", "CompareButton", "OSInformation", "FESplitAutoloader", "SplitSignedButton", "btnExtractCAP" }
 				.Where(b => Get<Button>(form, b).Enabled).ToArray();

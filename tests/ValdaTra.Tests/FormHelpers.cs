@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -20,11 +19,6 @@ namespace ValdaTra.Tests {
 	static class FormHelpers {
 		const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
-		/// <summary>
-		/// Exceptions that reached the message loop; the window's handlers leave them there.
-		/// </summary>
-		public static readonly List<Exception> LoopExceptions = new List<Exception>();
-
 		static readonly BlockingCollection<Action> uiWork = new BlockingCollection<Action>();
 
 		/// <summary>The files the tests make, one folder a run.</summary>
@@ -33,7 +27,8 @@ namespace ValdaTra.Tests {
 		static FormHelpers() {
 			if (Directory.Exists(TestFiles))
 				Directory.Delete(TestFiles, true);
-			Application.ThreadException += (s, e) => LoopExceptions.Add(e.Exception);
+			// An exception a handler leaves in the message loop is dropped, so the window stays open.
+			Application.ThreadException += (s, e) => { };
 			var ui = new Thread(() => { foreach (Action work in uiWork.GetConsumingEnumerable()) work(); }) { IsBackground = true };
 			ui.Start();
 		}
@@ -145,5 +140,15 @@ namespace ValdaTra.Tests {
 			Pump(() => true, 300);
 			return form;
 		}
+
+		/// <summary>Opens the window on the stand-in, waits for the login, then presses the navigation button.</summary>
+		public static BBTool OpenLoggedIn(PhoneStandIn phone, string button) {
+			BBTool form = Open(phone.Address);
+			Assert.True(Pump(() => Status(form).StartsWith("Logged in")), Status(form));
+			Click(form, button);
+			return form;
+		}
+
+		public static string Status(Form form) => Get<Label>(form, "StatusLabel").Text;
 	}
 }

@@ -8,13 +8,6 @@ using static ValdaTra.Tests.FormHelpers;
 
 namespace ValdaTra.Tests {
 	public class InstallerTests {
-		static BBTool LoggedIn(PhoneStandIn phone) {
-			BBTool form = Open(phone.Address);
-			Assert.True(Pump(() => Get<Label>(form, "StatusLabel").Text.StartsWith("Logged in")));
-			Click(form, "InstallerButton");
-			return form;
-		}
-
 		static void Add(BBTool form, string file) {
 			Call(form, "InstallerAddFile", file, 0L, "", ExtractFileType.unknown);
 		}
@@ -39,7 +32,7 @@ namespace ValdaTra.Tests {
 				za.CreateEntryFromFile(Bars.Make(dir, "two.bar", "com.example.ziptwo", "3.0.0.0"), "sub/two.bar");
 			}
 			using (var phone = new PhoneStandIn())
-			using (BBTool form = LoggedIn(phone)) {
+			using (BBTool form = OpenLoggedIn(phone, "InstallerButton")) {
 				ListBox list = Get<ListBox>(form, "lbBarFiles");
 				Add(form, Bars.Make(dir, "maps.bar", "com.example.maps", "1.0.0.0"));
 				Add(form, Bars.Make(dir, "weather.bar", "com.example.weather", "1.0.0.0"));
@@ -71,7 +64,7 @@ namespace ValdaTra.Tests {
 			File.WriteAllLines(listFile, new[] { "# test", "!com.example.keep", "com.example" });
 			try {
 				using (var phone = new PhoneStandIn())
-				using (BBTool form = LoggedIn(phone)) {
+				using (BBTool form = OpenLoggedIn(phone, "InstallerButton")) {
 					Add(form, Bars.Make(dir, "keep.bar", "com.example.keep", "1.0.0.0"));
 					Add(form, Bars.Make(dir, "drop.bar", "com.example.drop", "1.0.0.0"));
 					Get<ListBox>(form, "lbBarFiles").Focus();
@@ -96,7 +89,7 @@ namespace ValdaTra.Tests {
 			string dir = Bars.TempDir();
 			string os = "Package-Description: System firmware" + Environment.NewLine + "Package-Type: system.signed" + Environment.NewLine;
 			using (var phone = new PhoneStandIn())
-			using (BBTool form = LoggedIn(phone)) {
+			using (BBTool form = OpenLoggedIn(phone, "InstallerButton")) {
 				Add(form, Bars.Make(dir, "os1.bar", "com.qnx.coreos.qcfm.os.qc8960.factory_sfi", "10.3.3.100", os));
 				Add(form, Bars.Make(dir, "os2.bar", "com.qnx.coreos.qcfm.os.qc8960.factory_sfi", "10.3.3.200", os));
 				Get<CheckBox>(form, "chkInstallTestMode").Checked = true;

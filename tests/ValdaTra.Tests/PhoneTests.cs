@@ -14,10 +14,6 @@ namespace ValdaTra.Tests {
 			return (bool)Phone(form).GetType().GetField("isdeviceloggedin").GetValue(Phone(form));
 		}
 
-		static string Status(BBTool form) {
-			return Get<Label>(form, "StatusLabel").Text;
-		}
-
 		[Fact]
 		public void LogsInWithoutPasswordThenDisconnectsAndConnectsAgain() => OnUiThread(() => {
 			using (var phone = new PhoneStandIn())

@@ -23,7 +23,7 @@ namespace ValdaTra.Tests {
 				string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDebugLog.txt");
 				File.Delete(log);
 				Click(form, "btnSaveDebugLog");
-				Assert.Equal("Debug Modes Enabled", Get<Label>(form, "StatusLabel").Text);
+				Assert.Equal("Debug Modes Enabled", Status(form));
 				Assert.False(File.Exists(log));
 				Answer("OK", () => Click(form, "btnSaveDebugLog"));
 				Assert.True(File.Exists(log));
