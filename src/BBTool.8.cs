@@ -61,10 +61,10 @@ namespace ValdaTra {
 			}
 			if (!p.backuprestoreresult) {
 				p.DebugPrint("Restore failed");
-				SetStatus("Restore failed");
+				SetStatus("Restore failed",false);
 				return;
 			}
-			SetStatus("Restore Complete - your phone may be rebooting");
+			SetStatus("Restore Complete - your phone may be rebooting",false);
 			ShowBox(BoxBackupManager);
 		}
 	}

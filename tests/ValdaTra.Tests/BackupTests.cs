@@ -52,6 +52,7 @@ namespace ValdaTra.Tests {
 				string settings = Path.Combine(phone.StateDir, "restored", "settings.bin");
 				Click(form, "btnStartRestore");
 				Assert.True(Pump(() => Get<GroupBox>(form, "BoxBackupManager").Visible), Status(form));
+				Assert.True(Get<Button>(form, "FileExtractionButton").Enabled && Get<GroupBox>(form, "BoxBackupManager").Enabled);
 				using (ZipArchive zip = ZipFile.OpenRead(file)) {
 					var entry = zip.Entries.Single(e => e.FullName.StartsWith("Archive/settings"));
 					using (var sent = new MemoryStream()) {
