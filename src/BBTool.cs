@@ -347,14 +347,10 @@ namespace ValdaTra {
             CheckEnableButtons();
             InfoLabel.Text = "";
             BackupFileList.Items.Clear();
-            //restore not working on mono yet, so may as well not show backups
-            if (IsRunningOnMono()) {
-                return;
-            }
 
             backupPath = GetBackupDir();
             if (string.IsNullOrEmpty(backupPath)) {
-                backupPath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "Blackberry\\Backup");
+                backupPath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), "Blackberry", "Backup");
             }
 
             if (Directory.Exists(backupPath)) {

@@ -87,27 +87,42 @@ namespace ValdaTra.Tests {
 		});
 
 		[Fact]
-		public void BackupManagerShowsFileDetailsAndDeletes() => OnUiThread(() => {
-			string file = Path.Combine(Bars.TempDir(), "manager.bbb");
+		public void BackupManagerListsTheBackupFolderShowsDetailsAndDeletes() => OnUiThread(() => {
+			string backups = Bars.TempDir(), config = Bars.TempDir();
+			string file = Path.Combine(backups, "manager.bbb"), added = Path.Combine(Bars.TempDir(), "added.bbb");
 			using (var phone = new PhoneStandIn())
 			using (BBTool form = OpenLoggedIn(phone, "BackupManagerButton")) {
 				ChooseBackup(form);
 				Backup(form, file);
 			}
-			using (BBTool form = Open()) {
-				Click(form, "BackupManagerButton");
-				ChooseFile("Open", file, () => Click(form, "btnAddBackupFile"));
-				ListBox files = Get<ListBox>(form, "BackupFileList");
-				Assert.Equal(new[] { "manager.bbb" }, files.Items.Cast<object>().Select(i => i.ToString()));
-				files.SelectedIndex = 0;
-				string info = Get<Label>(form, "InfoLabel").Text;
-				Assert.Contains("OS Version: 10.0.0.0", info);
-				Assert.Contains("Blackberry ID: 8f3c2a41-6b7d-4e59-9c12-3d4e5f607182", info);
-				Assert.Contains("Blackberry PIN: 2B1C3D4E", info);
-				Assert.Contains(string.Format("Size: {0:#,0}", new FileInfo(file).Length), info);
-				Answer("Yes", () => Click(form, "DeleteButton"));
-				Assert.False(File.Exists(file));
-				Assert.Empty(files.Items);
+			File.Copy(file, Path.Combine(backups, "second.bbb"));
+			File.Copy(file, added);
+			string desktop = Directory.CreateDirectory(Path.Combine(config, "Research In Motion", "BlackBerry 10 Desktop")).FullName;
+			File.WriteAllText(Path.Combine(desktop, "Settings.config"), "<Setting Name=\"BackupFolderLocation\" Value=\"" + backups + "\" />");
+			string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+			try {
+				using (BBTool form = Open()) {
+					Click(form, "BackupManagerButton");
+					ListBox files = Get<ListBox>(form, "BackupFileList");
+					Func<string[]> names = () => files.Items.Cast<object>().Select(i => i.ToString()).OrderBy(n => n).ToArray();
+					Assert.Equal(new[] { "manager.bbb", "second.bbb" }, names());
+					ChooseFile("Open", added, () => Click(form, "btnAddBackupFile"));
+					Assert.Equal(new[] { "added.bbb", "manager.bbb", "second.bbb" }, names());
+					Click(form, "RefreshButton");
+					Assert.Equal(new[] { "manager.bbb", "second.bbb" }, names());
+					files.SelectedItem = files.Items.Cast<ListItem>().Single(i => i.FileName == "manager.bbb");
+					string info = Get<Label>(form, "InfoLabel").Text;
+					Assert.Contains("OS Version: 10.0.0.0", info);
+					Assert.Contains("Blackberry ID: 8f3c2a41-6b7d-4e59-9c12-3d4e5f607182", info);
+					Assert.Contains("Blackberry PIN: 2B1C3D4E", info);
+					Assert.Contains(string.Format("Size: {0:#,0}", new FileInfo(file).Length), info);
+					Answer("Yes", () => Click(form, "DeleteButton"));
+					Assert.False(File.Exists(file));
+					Assert.Equal(new[] { "second.bbb" }, names());
+				}
+			} finally {
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
 			}
 		});
 	}
