@@ -2917,7 +2917,8 @@ partial class BBTool
 		// BBTool
 		// 
 		this.AllowDrop = true;
-		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		this.ClientSize = new System.Drawing.Size(782, 488);
 		this.Controls.Add(this.txtRatLog);
 		this.Controls.Add(this.BoxLog);

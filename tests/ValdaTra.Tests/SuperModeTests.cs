@@ -62,8 +62,11 @@ namespace ValdaTra.Tests {
 		public void ZoomChangesFontAndSizeAndIsKeptForNextStart() => OnUiThread(() => {
 			using (BBTool form = Open()) {
 				Call(form, "lblZoom_Click", form, EventArgs.Empty);
+				Button backup = Get<Button>(form, "BackupManagerButton");
+				int width = backup.Width;
 				Click(form, "btnZoomPlus");
 				Assert.Equal(9.25f, form.Font.Size);
+				Assert.True(backup.Width > width, backup.Width + " <= " + width);
 				Button disconnect = Get<Button>(form, "btnDisconnect");
 				Assert.Equal(disconnect.Top + disconnect.Height + 49, form.Height);
 				for (int i = 0; i < 10; i++)
