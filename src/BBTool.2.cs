@@ -858,7 +858,7 @@ namespace ValdaTra
 
                 ZipArchive za = ZipFile.OpenRead(filename);
                 ZipArchiveEntry zae = za.GetEntry("META-INF/MANIFEST.MF");
-                if (zae == null) { return; }
+                if (zae == null) { za.Dispose(); return; }
 
                 MemoryStream ms = new MemoryStream();
 

@@ -604,11 +604,12 @@ namespace ValdaTra
                 using (BinaryReader br = new BinaryReader(new FileStream(EFI.Filename, FileMode.Open, FileAccess.Read, FileShare.Read, 256 * 1024)))
                 {
                     SetStatus("Beginning Splitting process", true);
+                    FileStream fscap = null;
                     try
                     {
                         initCancel();
                         string outfile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Extracted_CAP.exe");
-                        FileStream fscap = File.Open(outfile, FileMode.Create);
+                        fscap = File.Open(outfile, FileMode.Create);
                         BinaryWriter bwcap = new BinaryWriter(fscap);
                         long todovalue = 0;
                         long blocksize = 4 * 1024 * 1024;
@@ -638,7 +639,7 @@ namespace ValdaTra
                         }
                         CancelCancel();
                     }
-                    catch { SetStatus("Error, cannot split this file", false); CancelCancel(); return; }
+                    catch { fscap?.Dispose(); SetStatus("Error, cannot split this file", false); CancelCancel(); return; }
 
                 }
             }
@@ -719,13 +720,15 @@ namespace ValdaTra
             {
                 //check for available disk space
                 DriveInfo driveInfos = new DriveInfo(AppDomain.CurrentDomain.BaseDirectory);
-                // A shortfall of up to 20% only prompts, since compression may make up for it.
-                // Neither answer stops the backup, and the hard stop below only runs when free
+                // A shortfall of more than 20% prompts, since compression may make up for it, and
+                // No stops the backup. The hard stop below only runs when free
                 // space is at least 80% of the total.
                 if (driveInfos.AvailableFreeSpace < (totalsize * 0.80))
                 {
                     if (MessageBox.Show(string.Format("May not be enough disk space, however it may complete without problems due to compression.  {0:0,0} required, {1:0,0} available.  Do you wish to try?", totalsize, driveInfos.AvailableFreeSpace), "May not be enough disk space", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     {
+                        SetStatus("Backup not started", false);
+                        return;
                     }
                 }
                 else

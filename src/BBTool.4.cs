@@ -165,15 +165,17 @@ namespace ValdaTra
                                         // including the META-INF entries.
                                         if (!entry.FullName.EndsWith("\\") && !entry.FullName.EndsWith("/"))
                                         {
-                                            Stream entryStream = entry.Open();
-                                            sha = SHA512.Create();
-                                            int read = 0;
-                                            while ((read = entryStream.Read(buffer, 0, buffer.Length)) > 0)
+                                            using (Stream entryStream = entry.Open())
                                             {
-                                                sha.TransformBlock(buffer, 0, read, buffer, 0);
-                                                if (Cancel)
+                                                sha = SHA512.Create();
+                                                int read = 0;
+                                                while ((read = entryStream.Read(buffer, 0, buffer.Length)) > 0)
                                                 {
-                                                    return;
+                                                    sha.TransformBlock(buffer, 0, read, buffer, 0);
+                                                    if (Cancel)
+                                                    {
+                                                        return;
+                                                    }
                                                 }
                                             }
                                             sha.TransformFinalBlock(buffer, 0, 0);
@@ -301,6 +303,7 @@ namespace ValdaTra
             // gives C:\a\app.
             string extractpath = Path.ChangeExtension(filename, "").Trim(new char[] { '.' });
             SetStatus("BAR file extraction started", true);
+            string failure = null;
             await Task.Run(() =>
             {
                 try
@@ -311,6 +314,7 @@ namespace ValdaTra
                 }
                 catch (Exception ex)
                 {
+                    failure = ex.Message;
                     SetStatus(ex.Message);
                     SetStatus(ex.StackTrace);
                 }
@@ -319,8 +323,8 @@ namespace ValdaTra
             {
                 Process.Start(extractpath);
             }
-            // This runs even after a failure and replaces the error text in the status.
-            SetStatus("BAR file extracted", false);
+            // After a failure the error text stays in the status.
+            SetStatus(failure ?? "BAR file extracted", false);
         }
 
         private async void ExtractApps_Click(object sender, EventArgs e)

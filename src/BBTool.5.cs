@@ -91,16 +91,22 @@ namespace ValdaTra
                     // EFI is pointed at the second file for the load and restored afterwards, so
                     // the left file is current again once this branch ends.
                     EFI = CompareEFI;
-                    if (EFI.FileType == ExtractFileType.blitz)
+                    try
                     {
-                        await Task.Run(new Action(LoadRightBlitzApps));
+                        if (EFI.FileType == ExtractFileType.blitz)
+                        {
+                            await Task.Run(new Action(LoadRightBlitzApps));
+                        }
+                        else
+                        {
+                            await Task.Run(new Action(LoadRightFileApps));
+                        }
                     }
-                    else
+                    finally
                     {
-                        await Task.Run(new Action(LoadRightFileApps));
+                        // This runs even when the load throws, so EFI never stays on the second file.
+                        EFI = leftEFI;
                     }
-                    // If the load throws, this line is skipped and EFI stays on the second file.
-                    EFI = leftEFI;
                 }
                 else
                 {
@@ -109,8 +115,8 @@ namespace ValdaTra
                     // fetched while parsing.
                     doc.XmlResolver = null;
                     doc.LoadXml(p.DeviceProperties);
-                    // A missing child element throws here and ends the loop silently, leaving
-                    // whatever apps were added before it.
+                    // A missing child element throws here and ends the comparison with an error,
+                    // rather than comparing a partial list.
                     try
                     {
                         CompareEFI = new ExtractFileInfo();
@@ -133,6 +139,8 @@ namespace ValdaTra
                     }
                     catch
                     {
+                        SetStatus("Error finding app lists, cannot compare", false);
+                        return;
                     }
                 }
             }
@@ -378,10 +386,11 @@ namespace ValdaTra
                             }
                             catch
                             {
+                                throw;
                             }
                         });
-                        // Read errors inside the task are swallowed, so on failure the placeholder
-                        // values are printed as hashes.
+                        // A read error inside the task is rethrown by the await and reported by the
+                        // catch below, so the placeholder values are never printed as hashes.
                         if (!Cancel)
                         {
                             sb.AppendLine("SHA1 Hash: " + BitConverter.ToString(sha1hash).Replace("-", "").ToLower());

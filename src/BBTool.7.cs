@@ -187,9 +187,9 @@ namespace ValdaTra
                                     {
                                         igitem2 = igitem.TrimStart('!');
                                     }
-                                    // Matching is a plain substring test on the whole manifest
-                                    // text, so an entry matches any manifest that contains it
-                                    // anywhere, not only in the package name.
+                                    // The whole manifest text is tested first, then only its
+                                    // Package-Name line decides, so an entry found elsewhere in
+                                    // the manifest does not match.
                                     if (readFileAll.Contains(igitem2))
                                     {
                                         bool namematch = false;
@@ -198,7 +198,7 @@ namespace ValdaTra
                                             string testing;
                                             while ((testing = strReader.ReadLine()) != null)
                                             {
-                                                if (testing.StartsWith("Package-Name: ") && readFileAll.Contains(igitem2))
+                                                if (testing.StartsWith("Package-Name: ") && testing.Contains(igitem2))
                                                 {
                                                     namematch = true;
                                                     break;
@@ -577,7 +577,7 @@ namespace ValdaTra
             // installbarfiles catches its own exceptions, so the controls are always enabled again
             // afterwards and the app list is reloaded.
             await installbarfiles(this.chkUpgradeOnly.Checked, this.chkSmartRadioOS.Checked, this.chkInstallTestMode.Checked, this.chkUseIgnoreList.Checked, listname);
-            this.txtResults.Text += Environment.NewLine + "Installation Complete" + Environment.NewLine + phoneMessages;
+            this.txtResults.Text += Environment.NewLine + this.StatusLabel.Text + Environment.NewLine + phoneMessages;
             this.txtResults.Height = btnCloseLog.Top - 30;
             this.txtResults.Top = 20;
             this.txtResults.BringToFront();
@@ -606,8 +606,8 @@ namespace ValdaTra
             }
             try
             {
-                // Any error during deletion is swallowed, but the device properties and app list
-                // are still reloaded below so the view shows what was actually removed.
+                // An error during deletion is shown, and the device properties and app list are
+                // still reloaded below so the view shows what was actually removed.
                 if (MessageBox.Show(string.Format("You are about to delete {0} apps from your phone, are you sure you wish to do this?", deleteitems.Count), "Delete Apps from phone", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     this.SetStatus("Deleting apps...", true);
@@ -615,8 +615,9 @@ namespace ValdaTra
                     this.SetStatus("Deleteing complete", false);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                this.SetStatus("Error deleting apps: " + ex.Message, false);
             }
             this.p.GetDeviceProperties();
             this.loaddeviceinfo();

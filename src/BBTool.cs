@@ -175,9 +175,11 @@ namespace ValdaTra {
         /// </summary>
         private void SaveStatus(string Message) {
             if (StatusQueue != null) {
-                StatusQueue.Enqueue(Message);
-                if (StatusQueue.Count > 20) {
-                    StatusQueue.Dequeue();
+                lock (StatusQueue) {
+                    StatusQueue.Enqueue(Message);
+                    if (StatusQueue.Count > 20) {
+                        StatusQueue.Dequeue();
+                    }
                 }
             }
         }
@@ -315,7 +317,7 @@ namespace ValdaTra {
             try {
                 string BackupSettingsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Research In Motion", "BlackBerry 10 Desktop", "Settings.config");
                 if (File.Exists(BackupSettingsPath)) {
-                    StreamReader SettingsReader = new StreamReader(File.Open(BackupSettingsPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)); //file is locked so read in a weird way
+                    using (StreamReader SettingsReader = new StreamReader(File.Open(BackupSettingsPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) //file is locked so read in a weird way
                     while (!SettingsReader.EndOfStream) { 
                         string settingsLine = SettingsReader.ReadLine();
                         if (settingsLine.Contains("BackupFolderLocation")) {
@@ -329,7 +331,6 @@ namespace ValdaTra {
                             }
                         }
                     }
-                    SettingsReader.Dispose();
                 }
             } catch {
                 //Don't care
@@ -452,9 +453,10 @@ namespace ValdaTra {
                     totalkbsize += item.longbytesize;
                 }
             }
-            // Shows done and total in kB, plus a whole-number percentage from integer division.
-            // For example, 512 kB done of 2048 kB gives 512*100/2048 = 25%.
-            SetStatus("Restoring : " + p.currentbackup + " " + (totalkbcompleted / 1024).ToString("0,0") + "kB/" + (totalkbsize / 1024).ToString("0,0") + "kB" + Environment.NewLine + (totalkbcompleted / 1024*100) / (totalkbsize / 1024)  + "%");
+            // Shows done and total in kB, plus a whole-number percentage of the bytes from integer
+            // division. For example, 512 kB done of 2048 kB gives 512*100/2048 = 25%; an empty
+            // total counts as one byte, so a restore under 1 kB cannot divide by zero.
+            SetStatus("Restoring : " + p.currentbackup + " " + (totalkbcompleted / 1024).ToString("0,0") + "kB/" + (totalkbsize / 1024).ToString("0,0") + "kB" + Environment.NewLine + (totalkbcompleted * 100) / Math.Max(totalkbsize, 1)  + "%");
         }
 
         /// <summary>
@@ -616,20 +618,20 @@ namespace ValdaTra {
 
                                         System.Text.RegularExpressions.Regex exp = new System.Text.RegularExpressions.Regex(OSVersion);
                                         System.Text.RegularExpressions.Match m2 = exp.Match(Line);
-                                        if (m2.Groups.Count > 1) {
+                                        if (m2.Success) {
                                             Output.AppendLine(string.Format("OS Version: {0}", m2.Groups[1].Value));
                                         }
                                         // The keyid from the Platform line is also stored on the
                                         // item as bbid.
                                         exp = new System.Text.RegularExpressions.Regex(".*keyid=\"([^\"]*)\"");
                                         m2 = exp.Match(Line);
-                                        if (m2.Groups.Count > 1) {
+                                        if (m2.Success) {
                                             Output.AppendLine(string.Format("Blackberry ID: {0}", m2.Groups[1].Value));
                                             (BackupFileList.SelectedItem as ListItem).bbid = (m2.Groups[1].Value);
                                         }
                                         exp = new System.Text.RegularExpressions.Regex(".*pin=\"([^\"]*)\"");
                                         m2 = exp.Match(Line);
-                                        if (m2.Groups.Count > 1) {
+                                        if (m2.Success) {
                                             Output.AppendLine(string.Format("Blackberry PIN: {0}", m2.Groups[1].Value));
                                         }
                                         FileInfo fi = new FileInfo((BackupFileList.SelectedItem as ListItem).FullPath);

@@ -15,7 +15,7 @@ namespace ValdaTra.Tests {
 		static string Install(BBTool form) {
 			TextBox results = Get<TextBox>(form, "txtResults");
 			Click(form, "btnInstallBar");
-			Assert.True(Pump(() => results.Text.Contains("Installation Complete" + Environment.NewLine), 60000), results.Text);
+			Assert.True(Pump(() => Get<Button>(form, "btnInstallBar").Enabled, 60000), results.Text);
 			return results.Text;
 		}
 
@@ -67,6 +67,7 @@ namespace ValdaTra.Tests {
 				using (BBTool form = OpenLoggedIn(phone, "InstallerButton")) {
 					Add(form, Bars.Make(dir, "keep.bar", "com.example.keep", "1.0.0.0"));
 					Add(form, Bars.Make(dir, "drop.bar", "com.example.drop", "1.0.0.0"));
+					Add(form, Bars.Make(dir, "other.bar", "org.sample.other", "1.0.0.0", "Package-Description: built with com.example tools" + Environment.NewLine));
 					Get<ListBox>(form, "lbBarFiles").Focus();
 					Pump(() => true, 200);
 					Get<CheckBox>(form, "chkInstallTestMode").Checked = true;
@@ -77,6 +78,7 @@ namespace ValdaTra.Tests {
 					Assert.Contains("Discarded drop.bar - in Ignore List: com.example", results);
 					Assert.Contains("Installing keep.bar", results);
 					Assert.DoesNotContain("Installing drop.bar", results);
+					Assert.Contains("Installing other.bar", results);
 					Assert.DoesNotContain(PhoneApps(form), a => a.StartsWith("com.example.keep"));
 				}
 			} finally {

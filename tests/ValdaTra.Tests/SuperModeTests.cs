@@ -35,12 +35,13 @@ namespace ValdaTra.Tests {
 			string dir = Bars.TempDir();
 			string first = Bars.Make(dir, "first.bar", "com.example.first", "1.2.0.0");
 			string second = Bars.Make(dir, "second.bar", "com.example.first", "1.2.0.0");
+			string third = Bars.Make(dir, "third.bar", "com.example.third", "1.0.0.0");
 			File.WriteAllText(Path.Combine(dir, "plain.bar"), "not a zip");
 			using (BBTool form = Open()) {
 				Type(form, "xyzzy");
 				Click(form, "btnBarFileRenamer");
 				TextBox log = Get<TextBox>(form, "txtRenamerLog");
-				foreach (string file in new[] { first, second, Path.Combine(dir, "plain.bar") })
+				foreach (string file in new[] { third, first, second, Path.Combine(dir, "plain.bar") })
 					Call(form, "RenameBarFile", file);
 				Assert.True(File.Exists(Path.Combine(dir, "com.example.first-1.2.0.0.bar")));
 				Assert.False(File.Exists(first));
@@ -51,8 +52,8 @@ namespace ValdaTra.Tests {
 				Assert.Equal("first.bar renamed to com.example.first-1.2.0.0.bar", lines[3]);
 
 				Click(form, "btnUndoRenames");
-				Assert.True(Pump(() => File.Exists(first)));
-				Assert.StartsWith("com.example.first-1.2.0.0.bar renamed to first.bar", log.Text);
+				Assert.True(Pump(() => File.Exists(first) && File.Exists(third)));
+				Assert.StartsWith("com.example.third-1.0.0.0.bar renamed to third.bar", log.Text);
 				Click(form, "txtRenamerClearLog");
 				Assert.Equal("", log.Text);
 			}
