@@ -38,6 +38,7 @@ namespace ValdaTra
         public string pwattemptsremaining;
         public bool canlogin;
         public bool findphonelock;
+        private readonly object findphonesync = new object();
         public string ostype;
         public string radiotype;
 
@@ -313,11 +314,17 @@ namespace ValdaTra
             DebugPrint("FindPhone Start");
             IPAddress tmpphone = null;
             List<FoundPhone> FoundPhones = null;
+            bool lockowner = false;
             try
             {
-                if (!findphonelock)
+                // Testing and taking the lock is one step, so two searches never both run.
+                lock (findphonesync)
                 {
+                    lockowner = !findphonelock;
                     findphonelock = true;
+                }
+                if (lockowner)
+                {
                     var doneEvent = new AutoResetEvent(false);
                     using (var backgroundWorker = new BackgroundWorker())
                     {
@@ -346,6 +353,7 @@ namespace ValdaTra
                 else
                 {
                     DebugPrint("findphone is locked");
+                    return;
                 }
                 if (FoundPhones == null)
                 {
@@ -396,7 +404,8 @@ namespace ValdaTra
             }
             finally
             {
-                findphonelock = false;
+                if (lockowner)
+                    findphonelock = false;
             }
         }
         public void SetIgnoreList(List<FoundPhone> phones)
@@ -971,7 +980,7 @@ namespace ValdaTra
                     do
                     {
                         result = PostDevice("backup.cgi?query=activity", "");
-                        if (result.Contains("Error"))
+                        if (string.IsNullOrEmpty(result) || result.Contains("Error"))
                         {
                             DebugPrint("Backup could not start " + result);
                             backuprestoreresult = false;
@@ -1192,7 +1201,7 @@ namespace ValdaTra
                                 node = nodelist[0];
                                 string statusresult = GetStringFromDevice("update.cgi");
                                 PhoneMessage(this, new MessageEventArgs(" Error in " + fn.FileName + " " + node["ErrorDescription"].InnerText));
-                                return;
+                                throw new Exception("Error in " + fn.FileName + " " + node["ErrorDescription"].InnerText);
                             }
                             else
                             {
@@ -1537,8 +1546,10 @@ namespace ValdaTra
                                         entrystream.Write(buffer, 0, len);
                                         currentfile.longbytescompleted += len;
                                     }
-                                    catch
+                                    catch (Exception ex)
                                     {
+                                        DebugPrint("Post GetFile write error " + ex.Message);
+                                        return "";
                                     }
                                 }
                             }
@@ -1581,9 +1592,10 @@ namespace ValdaTra
                 using (Stream dataStream = r.GetRequestStream())
                 {
                     Stream blob;
+                    ZipArchive archive = null;
                     if (!String.IsNullOrEmpty(filename.zipEntry))
                     {
-                        ZipArchive archive = ZipFile.OpenRead(filename.FullPath);
+                        archive = ZipFile.OpenRead(filename.FullPath);
                         blob = archive.GetEntry(filename.zipEntry).Open();
                     }
                     else
@@ -1608,6 +1620,8 @@ namespace ValdaTra
 
                     int len;
                     int lastpct = 0;
+                    // Bytes sent so far: a zip entry's stream has no Position or Length.
+                    long sent = 0;
 
                     int pct;
                     while ((len = blob.Read(buffer, 0, buffer.Length)) > 0)
@@ -1616,19 +1630,23 @@ namespace ValdaTra
                         try
                         {
                             dataStream.Write(buffer, 0, len);
+                            sent += len;
                         }
                         catch (Exception ex)
                         {
                             DebugPrint("Postfile write error " + ex.Message + " " + (ex.InnerException != null ? ex.InnerException.Message : ""));
+                            blob.Close();
+                            archive?.Dispose();
+                            r.Abort();
                             return null;
                         }
 
                         try
                         {
-                            pct = (int)((100 * blob.Position / blob.Length) / 2);
+                            pct = (int)((100 * sent / filename.filesize) / 2);
                             if (pct != lastpct)
                             {
-                                InstallProgress(this, new ProgressEventArgs(filename.FileName, pct, filename.filesize, totalbytes, totalcompleted + (long)(blob.Position / 2), InstallStartTime));
+                                InstallProgress(this, new ProgressEventArgs(filename.FileName, pct, filename.filesize, totalbytes, totalcompleted + (long)(sent / 2), InstallStartTime));
                                 lastpct = pct;
                             }
                         }
@@ -1643,6 +1661,7 @@ namespace ValdaTra
                         blob.Close();
                         blob = null;
                     }
+                    archive?.Dispose();
                     using (HttpWebResponse resp = (HttpWebResponse)r.GetResponse())
                     {
                         if (resp == null)
@@ -1837,6 +1856,7 @@ namespace ValdaTra
                     {
                         t.Dispose();
                     }
+                    NetworkChange.NetworkAddressChanged -= NetworkChange_NetworkAddressChanged;
                 }
 
             }
