@@ -40,10 +40,9 @@ namespace ValdaTra
                 SetStatus("Cannot open file", false); return;
             }
             Boolean found = FindSig(br);
-            if (found == false) { SetStatus("No signature found", false); return; }
+            if (found == false) { br.Close(); SetStatus("No signature found", false); return; }
             try
             {
-                if (SectorSize % 512 > 0) { SetStatus($"Sector size of {SectorSize} is invalid", false); return; }
                 SetStatus("Signature found");
                 // The user filesystem data area starts 12288 bytes past UserFSStart; sector
                 // numbers from inodes are turned into offsets relative to StartPos.
@@ -52,6 +51,7 @@ namespace ValdaTra
                 // the inode count directly after it at +52.
                 br.BaseStream.Seek(EFI.UserFSStart + 8192 + 48, SeekOrigin.Begin);
                 SectorSize = br.ReadInt32();
+                if (SectorSize % 512 > 0) { br.Close(); SetStatus($"Sector size of {SectorSize} is invalid", false); return; }
                 Int32 Inode_Count = br.ReadInt32();
 
                 EFI.UserOSSectorOffset = 0;
@@ -78,7 +78,7 @@ namespace ValdaTra
                 var i1 = Inodes[1];
                 // If inode 1's first sector does not hold a root directory, the offsets computed
                 // so far are wrong, and nothing after this point can be trusted.
-                if (!isSectorRootDirectory(sectortooffset(i1.sectors[0], EFI, SectorSize, StartPos), br)) { SetStatus("Cannot find root offset, no extraction is possible", false); return; }
+                if (!isSectorRootDirectory(sectortooffset(i1.sectors[0], EFI, SectorSize, StartPos), br)) { br.Close(); SetStatus("Cannot find root offset, no extraction is possible", false); return; }
                 // The long-filename block list starts at +240 and runs until a -1 entry.
                 br.BaseStream.Seek(EFI.UserFSStart + 8192 + 240, SeekOrigin.Begin);
                 System.Collections.Generic.List<Int32> lfnblocks = new List<int>();
@@ -107,6 +107,7 @@ namespace ValdaTra
             }
             catch
             {
+                br.Close();
                 SetStatus("Error in inode reading", false);
                 return;
             }
@@ -122,6 +123,8 @@ namespace ValdaTra
             catch (Exception e)
             {
                 p.DebugPrint("ProcessDir Error:" + Environment.NewLine + e.Message + Environment.NewLine + e.StackTrace);
+                br.Close();
+                SetStatus("Error reading the file system: " + e.Message, false);
                 return;
             }
             if (DumpConflict)
@@ -219,7 +222,7 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
             // outside basedir.
             if (filenamedir.IndexOfAny(new[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar }) >= 0 || Path.IsPathRooted(filenamedir)) { continue; }
             // An out-of-range inode number falls back to inode 1 instead of throwing.
-            if (inodenum > Inodes.Length)
+            if (inodenum >= Inodes.Length)
             {
                 inodenum = 1;
             }
@@ -253,14 +256,14 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                 if (filename.Length == 0)
                 {
                     //regular known file
+                    BinaryWriter bw = null;
                     try
                     {
-                        BinaryWriter bw = null;
                         // An existing file here means two names differing only in case map to the
                         // same Windows path; the later one overwrites the earlier and the conflict
                         // is flagged.
                         if (File.Exists(Path.Combine(basedir, filenamedir))) { DumpConflict = true; }
-                        bw = new BinaryWriter(File.OpenWrite(Path.Combine(basedir, filenamedir)));
+                        bw = new BinaryWriter(File.Create(Path.Combine(basedir, filenamedir)));
                         AllFiles.Add(Path.Combine(basedir, filenamedir).ToLower());
                         SetStatus("Extracting " + filenamedir);
                         ExtractFile (direntryi, bw.BaseStream, br, EFI, SectorSize, StartPos, buffer);
@@ -270,6 +273,7 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                     {
                         // A file that cannot be written is skipped so the rest of the dump can
                         // carry on.
+                        bw?.Close();
                         continue;
                     }
 
@@ -475,7 +479,7 @@ if (ts != null)
             // Outside 1–6, the count is searched for instead. Among the next 32 Int64 values it
             // looks for one lying within 500 bytes of the current position, preceded by a value
             // from 1 to 5; that earlier value is taken as the count.
-            if (numpartitions == 0 || numpartitions > 6)
+            if (numpartitions <= 0 || numpartitions > 6)
             {
                 numpartitions = 0;
                 br1.ReadInt32();//skip some bytes
@@ -664,7 +668,7 @@ if (ts != null)
                                 tempEFI.FileType = ExtractFileType.oscoresigned;
                             }
                         }
-                        else if (ExtractFileTypeb[4128] == 'r' && ExtractFileTypeb[4129] == '-' && ExtractFileTypeb[4130] == 'c' && ExtractFileTypeb[4131] == '-')
+                        else if (ExtractFileTypeb.Length > 4131 && ExtractFileTypeb[4128] == 'r' && ExtractFileTypeb[4129] == '-' && ExtractFileTypeb[4130] == 'c' && ExtractFileTypeb[4131] == '-')
                         {
                             //rcfs signature
                             tempEFI.FileType = ExtractFileType.rcfs;
@@ -708,7 +712,11 @@ if (ts != null)
 
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                tempEFI.FileType = ExtractFileType.unknown;
+                SetStatus("Cannot read this file: " + ex.Message);
+            }
             return tempEFI;
         }
         private void ExtractButtonsToEnable(ExtractFileInfo E)
