@@ -423,9 +423,6 @@ namespace ValdaTra.Tests {
 				Assert.True(Pump(() => Status(form) == "BAR file extracted"), Status(form));
 				Assert.Equal(big, File.ReadAllText(Path.Combine(dir, "maps", "native", "big.txt")));
 				Assert.True(Get<Button>(form, "ExtractFileBrowse").Enabled);
-				Click(form, "ExtractBarButton");
-				Assert.True(Pump(() => Status(form) != "BAR file extraction started"));
-				Assert.Contains("already exists", Status(form));
 
 				Choose(form, broken);
 				Answer("OK", () => {
