@@ -17,7 +17,7 @@ partial class BBTool
 	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
-		this.contextMenu1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+		this.lbBarFilesMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 		this.add_file = new System.Windows.Forms.ToolStripMenuItem();
 		this.remove_file = new System.Windows.Forms.ToolStripMenuItem();
 		this.clearallfilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -96,7 +96,7 @@ partial class BBTool
 		this.btnVerifyBarFiles = new System.Windows.Forms.Button();
 		this.btnInstallBar = new System.Windows.Forms.Button();
 		this.BoxApps = new System.Windows.Forms.GroupBox();
-		this.button2 = new System.Windows.Forms.Button();
+		this.btnDeleteApps = new System.Windows.Forms.Button();
 		this.lblInstallAppResults = new System.Windows.Forms.Label();
 		this.DeviceInstalledApps = new System.Windows.Forms.ListView();
 		this.columnCheckBoxHeader = new System.Windows.Forms.ColumnHeader();
@@ -283,7 +283,7 @@ partial class BBTool
 		this.btnCancelAll = new System.Windows.Forms.Button();
 		this.RTFBox = new System.Windows.Forms.RichTextBox();
 		this.btnBarFolderAdd = new System.Windows.Forms.Button();
-		this.contextMenu1.SuspendLayout();
+		this.lbBarFilesMenu.SuspendLayout();
 		this.BoxSelection.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 		this.BoxStatus.SuspendLayout();
@@ -308,16 +308,16 @@ partial class BBTool
 		this.BoxDownloadStatus.SuspendLayout();
 		this.SuspendLayout();
 		// 
-		// contextMenu1
+		// lbBarFilesMenu
 		// 
-		this.contextMenu1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		this.lbBarFilesMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.add_file,
 			this.remove_file,
 			this.clearallfilesToolStripMenuItem,
 			this.renamedestination
 		});
-		this.contextMenu1.Name = "BoxSelection";
-		this.contextMenu1.Size = new System.Drawing.Size(181, 92);
+		this.lbBarFilesMenu.Name = "lbBarFilesMenu";
+		this.lbBarFilesMenu.Size = new System.Drawing.Size(181, 92);
 		// 
 		// add_file
 		// 
@@ -975,7 +975,7 @@ partial class BBTool
 		// lbBarFiles
 		// 
 		this.lbBarFiles.AllowDrop = true;
-		this.lbBarFiles.ContextMenuStrip = this.contextMenu1;
+		this.lbBarFiles.ContextMenuStrip = this.lbBarFilesMenu;
 		this.lbBarFiles.FormattingEnabled = true;
 		this.lbBarFiles.HorizontalScrollbar = true;
 		this.lbBarFiles.Location = new System.Drawing.Point(8, 36);
@@ -1114,7 +1114,7 @@ partial class BBTool
 		// 
 		// BoxApps
 		// 
-		this.BoxApps.Controls.Add(this.button2);
+		this.BoxApps.Controls.Add(this.btnDeleteApps);
 		this.BoxApps.Controls.Add(this.lblInstallAppResults);
 		this.BoxApps.Controls.Add(this.DeviceInstalledApps);
 		this.BoxApps.Location = new System.Drawing.Point(8, 50);
@@ -1124,16 +1124,16 @@ partial class BBTool
 		this.BoxApps.TabStop = false;
 		this.BoxApps.Text = "Installed Apps";
 		// 
-		// button2
+		// btnDeleteApps
 		// 
-		this.button2.FlatStyle = System.Windows.Forms.FlatStyle.System;
-		this.button2.Location = new System.Drawing.Point(292, 140);
-		this.button2.Name = "button2";
-		this.button2.Size = new System.Drawing.Size(84, 60);
-		this.button2.TabIndex = 4;
-		this.button2.Text = "Remove Selected from device";
-		this.button2.UseVisualStyleBackColor = true;
-		this.button2.Click += new System.EventHandler(this.DeleteAppsClick);
+		this.btnDeleteApps.FlatStyle = System.Windows.Forms.FlatStyle.System;
+		this.btnDeleteApps.Location = new System.Drawing.Point(292, 140);
+		this.btnDeleteApps.Name = "btnDeleteApps";
+		this.btnDeleteApps.Size = new System.Drawing.Size(84, 60);
+		this.btnDeleteApps.TabIndex = 4;
+		this.btnDeleteApps.Text = "Remove Selected from device";
+		this.btnDeleteApps.UseVisualStyleBackColor = true;
+		this.btnDeleteApps.Click += new System.EventHandler(this.DeleteAppsClick);
 		// 
 		// lblInstallAppResults
 		// 
@@ -2809,7 +2809,7 @@ partial class BBTool
 		this.chkUpdateDevice.Size = new System.Drawing.Size(200, 20);
 		this.chkUpdateDevice.TabIndex = 14;
 		this.chkUpdateDevice.Text = "Update this device";
-		this.chkUpdateDevice.CheckedChanged += new System.EventHandler(this.cbUpdateDevice_CheckedChanged);
+		this.chkUpdateDevice.CheckedChanged += new System.EventHandler(this.chkUpdateDevice_CheckedChanged);
 		// 
 		// chkAskSW
 		// 
@@ -2912,7 +2912,7 @@ partial class BBTool
 		this.RTFBox.ReadOnly = true;
 		this.RTFBox.Size = new System.Drawing.Size(624, 258);
 		this.RTFBox.TabIndex = 26;
-		this.RTFBox.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.richTextBox1_LinkClicked);
+		this.RTFBox.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.RTFBox_LinkClicked);
 		// 
 		// BBTool
 		// 
@@ -2974,9 +2974,9 @@ partial class BBTool
 		this.Text = "ValdaTra";
 		this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BBToolFormClosing);
 		this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.BBTool_KeyPress);
-		this.Load += new System.EventHandler(this.Form1_Load);
+		this.Load += new System.EventHandler(this.BBToolLoad);
 		this.Shown += new System.EventHandler(this.BBToolShown);
-		this.contextMenu1.ResumeLayout(false);
+		this.lbBarFilesMenu.ResumeLayout(false);
 		this.BoxSelection.ResumeLayout(false);
 		this.BoxSelection.PerformLayout();
 		((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
@@ -3037,7 +3037,7 @@ partial class BBTool
 	private System.Windows.Forms.ComboBox cbbarlist;
 	private System.Windows.Forms.ListBox lbBarFiles;
 	private System.Windows.Forms.LinkLabel lblLog;
-	private System.Windows.Forms.Button button2;
+	private System.Windows.Forms.Button btnDeleteApps;
 	private System.Windows.Forms.Label lblnotepadhelp;
 	private System.Windows.Forms.Button btnnotepad;
 	private System.Windows.Forms.Label labeldevicepin;
@@ -3150,7 +3150,7 @@ partial class BBTool
 	private System.Windows.Forms.TextBox txtdevicemodel;
 	private System.Windows.Forms.TextBox txtdeviceversion;
 	private System.Windows.Forms.Button btngetversion;
-	private System.Windows.Forms.ContextMenuStrip contextMenu1;
+	private System.Windows.Forms.ContextMenuStrip lbBarFilesMenu;
 	private System.Windows.Forms.ToolStripMenuItem add_file;
 	private System.Windows.Forms.ToolStripMenuItem remove_file;
 	private System.Windows.Forms.ToolStripMenuItem renamedestination;

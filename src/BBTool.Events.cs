@@ -17,7 +17,7 @@ namespace ValdaTra {
         private Control ActiveBox;
         private bool loadinglists;
         private bool supermode;
-        private string debugmodexy = "";
+        private string supermodekeys = "";
         private Stack<renamerundo> UndoRename = new Stack<renamerundo>();
         private bool checkoneinprogress;
         private bool chkallinprogress;

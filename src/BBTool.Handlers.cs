@@ -830,10 +830,10 @@ namespace ValdaTra
                 string newchar = e.KeyChar.ToString().ToLower();
 
                 // The typed letters are kept in full, and only the end of the string is checked.
-                debugmodexy = debugmodexy + newchar;
+                supermodekeys = supermodekeys + newchar;
 
 
-                if (debugmodexy.EndsWith("xyzzy"))
+                if (supermodekeys.EndsWith("xyzzy"))
                 {
                     enablesupermode();
 
@@ -1056,7 +1056,7 @@ namespace ValdaTra
             txtRenamerLog.Text = "";
         }
 
-        private void cbUpdateDevice_CheckedChanged(object sender, EventArgs e)
+        private void chkUpdateDevice_CheckedChanged(object sender, EventArgs e)
         {
             // Updating the device itself disables the manual software fields and device choice,
             // and clears the adaptive download.
@@ -1165,7 +1165,7 @@ namespace ValdaTra
             Width = ActiveBox.Left + ActiveBox.Width + 23;
         }
 
-        private void richTextBox1_LinkClicked(object sender, LinkClickedEventArgs e)
+        private void RTFBox_LinkClicked(object sender, LinkClickedEventArgs e)
         {
             Process.Start(e.LinkText);
         }

@@ -17,7 +17,7 @@ namespace ValdaTra {
         /// Startup order matters. The backup list, the saved settings and the device list are all
         /// loaded before SetDeviceCB and SetDeviceAdaptCB try to select the saved device names.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e) {
+        private void BBToolLoad(object sender, EventArgs e) {
             chkBetaServer.Visible = false;
             Text = string.Format("{0} - Version {1}",  Text, Assembly.GetExecutingAssembly().GetName().Version.ToString());
             txtSWOSVer.Text = "10.3.2.";

@@ -73,7 +73,7 @@ namespace ValdaTra.Tests {
 				Assert.Empty(apps.CheckedItems);
 
 				apps.Items[0].Checked = true;
-				Answer("Yes", () => Click(form, "button2"));
+				Answer("Yes", () => Click(form, "btnDeleteApps"));
 				Assert.True(Pump(() => apps.Items.Count == names.Length - 1), Status(form));
 				Assert.DoesNotContain(names[0], apps.Items.Cast<ListViewItem>().Select(i => i.Text));
 				Call(form, "DeviceInfoRefresh_Click", form, System.EventArgs.Empty);
