@@ -75,26 +75,26 @@ namespace ValdaTra
                 InodeReadStream irs = new InodeReadStream(Inodes);
                 Byte[] Buffer = new Byte[262144];
                 ExtractFile(n, irs, br, EFI, SectorSize, StartPos, Buffer);
-                var i1 = Inodes[1];
+                var rootinode = Inodes[1];
                 // If inode 1's first sector does not hold a root directory, the offsets computed
                 // so far are wrong, and nothing after this point can be trusted.
-                if (!isSectorRootDirectory(sectortooffset(i1.sectors[0], EFI, SectorSize, StartPos), br)) { br.Close(); SetStatus("Cannot find root offset, no extraction is possible", false); return; }
+                if (!isSectorRootDirectory(sectortooffset(rootinode.sectors[0], EFI, SectorSize, StartPos), br)) { br.Close(); SetStatus("Cannot find root offset, no extraction is possible", false); return; }
                 // The long-filename block list starts at +240 and runs until a -1 entry.
                 br.BaseStream.Seek(EFI.UserFSStart + 8192 + 240, SeekOrigin.Begin);
                 System.Collections.Generic.List<Int32> lfnblocks = new List<int>();
-                Int32 ii = 0;
-                while (ii != -1)
+                Int32 lfnpointer = 0;
+                while (lfnpointer != -1)
                 {
-                    ii = br.ReadInt32();
-                    if (ii != -1)
+                    lfnpointer = br.ReadInt32();
+                    if (lfnpointer != -1)
                     {
-                        lfnblocks.Add(ii);
+                        lfnblocks.Add(lfnpointer);
                     }
                 }
-                foreach (Int32 iii in lfnblocks)
+                foreach (Int32 lfnblock in lfnblocks)
                 {
-                    if (iii == -1) { break; }
-                    br.BaseStream.Seek(sectortooffset(iii, EFI, SectorSize, StartPos), SeekOrigin.Begin);
+                    if (lfnblock == -1) { break; }
+                    br.BaseStream.Seek(sectortooffset(lfnblock, EFI, SectorSize, StartPos), SeekOrigin.Begin);
                     // Each long-filename block holds 1024 Int32 sector numbers (4096 bytes). Only
                     // positive entries are kept, so lfn indices count the valid entries only.
                     for (Int32 j = 0; j < 1024; j++)
@@ -173,16 +173,16 @@ namespace ValdaTra
 if (Cancel) { return null; }
 System.Collections.Generic.List<string> AllFiles = new System.Collections.Generic.List<string>();
 System.Collections.Generic.List<string> AllDirs = new System.Collections.Generic.List<string>();
-System.Collections.Generic.List<Task> ts = null;
+System.Collections.Generic.List<Task> tasks = null;
 inode i = Inodes[dirinode];
-using (MemoryStream msdir0 = new System.IO.MemoryStream())
+using (MemoryStream msdir = new System.IO.MemoryStream())
 {
-    ExtractFile (i, msdir0, br, EFI, SectorSize, StartPos, buffer);
-    using (BinaryReader brdir = new System.IO.BinaryReader(msdir0))
+    ExtractFile (i, msdir, br, EFI, SectorSize, StartPos, buffer);
+    using (BinaryReader brdir = new System.IO.BinaryReader(msdir))
     {
         // Directory entries are fixed 32-byte records, and an inode number of 0 marks the end of
         // the list.
-        for (Int32 inodecount = 0; inodecount < msdir0.Length / 32; inodecount++)
+        for (Int32 inodecount = 0; inodecount < msdir.Length / 32; inodecount++)
         {
             brdir.BaseStream.Seek(inodecount * 32, SeekOrigin.Begin);
             Int32 inodenum = brdir.ReadInt32();
@@ -226,9 +226,9 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
             {
                 inodenum = 1;
             }
-            var direntryi = Inodes[inodenum];
-            if (direntryi == null) { continue; }
-            if (!(direntryi.IsDirectory()))
+            var entryinode = Inodes[inodenum];
+            if (entryinode == null) { continue; }
+            if (!(entryinode.IsDirectory()))
             {
                 // Outside dump mode, only the root's "apps" subtree matters, so files at the root
                 // are ignored.
@@ -248,7 +248,7 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                     var zae = za.CreateEntry(f.Replace("\\", "/"));
                     using (Stream z = zae.Open())
                     {
-                        ExtractFile(direntryi, z, br, EFI, SectorSize, StartPos, buffer);
+                        ExtractFile(entryinode, z, br, EFI, SectorSize, StartPos, buffer);
                     }
                     if (BarAppFiles.Contains(f)) { BarAppFiles.Remove(f); }
                     continue;
@@ -266,7 +266,7 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                         bw = new BinaryWriter(File.Create(Path.Combine(basedir, filenamedir)));
                         AllFiles.Add(Path.Combine(basedir, filenamedir).ToLower());
                         SetStatus("Extracting " + filenamedir);
-                        ExtractFile (direntryi, bw.BaseStream, br, EFI, SectorSize, StartPos, buffer);
+                        ExtractFile (entryinode, bw.BaseStream, br, EFI, SectorSize, StartPos, buffer);
                         bw.Close();
                     }
                     catch
@@ -284,7 +284,7 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                     if (Path.Combine(basedir, filenamedir).ToLower() == filename.ToLower())
                     {
                         Stream msreturn = new MemoryStream();
-                        ExtractFile(direntryi, msreturn, br, EFI, SectorSize, StartPos, buffer);
+                        ExtractFile(entryinode, msreturn, br, EFI, SectorSize, StartPos, buffer);
                         return (MemoryStream)msreturn;
                     }
                 }
@@ -334,28 +334,28 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                 if (RootDir && !DumpMode) { continue; }
                 if (AppDir)
                 {
-                    System.Collections.Generic.List<string> BarFileAppsO = new System.Collections.Generic.List<string>();
+                    System.Collections.Generic.List<string> appfiles = new System.Collections.Generic.List<string>();
                     // The app's META-INF/MANIFEST.MF is fetched first, in search mode; it supplies
                     // the package name and the list of files to pack.
                     using (MemoryStream ms = (MemoryStream)processdir(inodenum, Path.Combine(basedir, filenamedir), false, false, za, Path.Combine(basedir, filenamedir, "META-INF", "MANIFEST.MF"), null, br, buffer))
                     {
                         if (ms != null)
                         {
-                            Action inmem = null;
-                            string outerblade = ParseManifest(ms, "", out BarFileAppsO);
+                            Action writebar = null;
+                            string appname = ParseManifest(ms, "", out appfiles);
                             // The package name becomes the file name, e.g. "x" gives
                             // BaseSaveDir\x.bar.
-                            string ZipFileName = Path.Combine(BaseSaveDir, outerblade) + ".bar";
+                            string ZipFileName = Path.Combine(BaseSaveDir, appname) + ".bar";
                             if (ListApps) 
                             { 
-                                EFI.AppList.Add(outerblade); 
+                                EFI.AppList.Add(appname); 
                                 SetStatus("Getting app list " + inodecount 
-                                    + " of " + (msdir0.Length / 32)); 
+                                    + " of " + (msdir.Length / 32)); 
                             }
                             else
                             {
                                 // An empty AppsToExtract means every app is extracted.
-                                if (EFI.AppsToExtract.Count > 0 && !EFI.AppsToExtract.Contains(outerblade))
+                                if (EFI.AppsToExtract.Count > 0 && !EFI.AppsToExtract.Contains(appname))
                                 {
                                     continue;
                                 }
@@ -369,22 +369,22 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                                 try
                                 {
                                     SetStatus(ZipFileName);
-                                    if (ts == null) { ts = new List<Task>(); }
+                                    if (tasks == null) { tasks = new List<Task>(); }
                                     // At most twice the processor count of zip tasks run at once,
                                     // e.g. 8 on a 4-core machine; beyond that, this waits for one
                                     // to finish.
                                     Int32 maxTasks = Environment.ProcessorCount * 2;
-                                    if (ts.Count >= maxTasks)
+                                    if (tasks.Count >= maxTasks)
                                     {
                                         //if we've already got the maximum number of outstanding tasks, wait for one to finish
-                                        Task.WhenAny(ts.ToArray()).Wait();
-                                        ts.RemoveAll(a => a.IsCompleted);
+                                        Task.WhenAny(tasks.ToArray()).Wait();
+                                        tasks.RemoveAll(a => a.IsCompleted);
                                     }
-                                    if (inmem == null)
+                                    if (writebar == null)
                                     {
-                                        // inmem, inodenum and ZipFileName are declared inside this
+                                        // writebar, inodenum and ZipFileName are declared inside this
                                         // loop iteration, so each task captures its own values.
-                                        inmem = () =>
+                                        writebar = () =>
                                         {
                                             //multithreaded approach.  open a new file stream here
                                             using (BinaryReader br1 = new BinaryReader(new FileStream(EFI.Filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1024 * 256)))
@@ -393,16 +393,16 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
                                             {
                                                 using (System.IO.Compression.ZipArchive zc = new System.IO.Compression.ZipArchive(zf, System.IO.Compression.ZipArchiveMode.Create))
                                                 {
-                                                    ProcessDirToZip(inodenum, "", false, false, zc, "", BarFileAppsO, br1);
+                                                    ProcessDirToZip(inodenum, "", false, false, zc, "", appfiles, br1);
                                                 }
                                             }
                                             }
                                             return;
                                         };
                                     }
-                                    Task t = new Task(inmem);
+                                    Task t = new Task(writebar);
                                     t.Start();
-                                    ts.Add(t);
+                                    tasks.Add(t);
 
                                     // On cancel, tasks already started still run to completion and
                                     // are awaited below.
@@ -426,11 +426,11 @@ using (MemoryStream msdir0 = new System.IO.MemoryStream())
 }
 // All outstanding tasks are awaited before returning, so the caller reports "Done" only after
 // every .bar file is closed.
-if (ts != null)
+if (tasks != null)
 {
     //if this is the last directory done (list of apps) wait for all tasks to complete
-    System.Threading.Tasks.Task.WhenAll(ts.ToArray()).Wait();
-    ts.Clear();
+    System.Threading.Tasks.Task.WhenAll(tasks.ToArray()).Wait();
+    tasks.Clear();
 }
 
         return null; //return null since we're done
@@ -454,16 +454,16 @@ if (ts != null)
 
         private void ExtractFileBrowse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog EF = new OpenFileDialog();
-            EF.CheckFileExists = true;
-            EF.Multiselect = false;
-            EF.Filter = "Autoloader/signed/BAR/rcfs/Blitz(zip)|*.exe;*.signed;*.bar*;*.zip;*.rcfs|All|*.*";
-            EF.Title = "Select signed or Autoloader file to extract apps from";
-            DialogResult r = EF.ShowDialog();
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.CheckFileExists = true;
+            ofd.Multiselect = false;
+            ofd.Filter = "Autoloader/signed/BAR/rcfs/Blitz(zip)|*.exe;*.signed;*.bar*;*.zip;*.rcfs|All|*.*";
+            ofd.Title = "Select signed or Autoloader file to extract apps from";
+            DialogResult r = ofd.ShowDialog();
             if (r == System.Windows.Forms.DialogResult.OK)
             {
-                ExtractFileName.Text = EF.FileName;
-                HashFile.Text = EF.FileName;
+                ExtractFileName.Text = ofd.FileName;
+                HashFile.Text = ofd.FileName;
             }
             // This runs even when the dialog is cancelled, so it re-detects whatever path is
             // already in the box.
@@ -562,14 +562,14 @@ if (ts != null)
                                 // left 2, ORed with bits 13–15 of the Int16 at 172; revision is
                                 // the low 13 bits of that Int16. For example, 175=10, 174=0x1B and
                                 // Int16 0x4123 give 10.3.14.291.
-                                Int32 b156 = b1[174];
-                                b156 >>= 3;
-                                Int32 b157 = b1[174];
-                                Int32 b1582 = System.BitConverter.ToInt16(b1, 172);
-                                b1582 &= 0xE000;
-                                b1582 >>= 13;
-                                b157 = (b157 & 0x07) << 2 | b1582;
-                                tempEFI.SystemOSVersion = new Version(b1[175], b156, b157, System.BitConverter.ToInt16(b1, 172) & 0x1FFF);
+                                Int32 minor = b1[174];
+                                minor >>= 3;
+                                Int32 build = b1[174];
+                                Int32 buildhigh = System.BitConverter.ToInt16(b1, 172);
+                                buildhigh &= 0xE000;
+                                buildhigh >>= 13;
+                                build = (build & 0x07) << 2 | buildhigh;
+                                tempEFI.SystemOSVersion = new Version(b1[175], minor, build, System.BitConverter.ToInt16(b1, 172) & 0x1FFF);
                             }
                         }
                     }
@@ -603,8 +603,8 @@ if (ts != null)
                         {
                             return tempEFI;
                         }
-                        Byte[] ExtractFileTypeb = br1.ReadBytes(tempEFI.Size > 262144 ? 262144 : (int)tempEFI.Size);
-                        if (ExtractFileTypeb[0] == 'M' && ExtractFileTypeb[1] == 'Z') //this is a exe, and may or may not have a cap inside
+                        Byte[] fileheader = br1.ReadBytes(tempEFI.Size > 262144 ? 262144 : (int)tempEFI.Size);
+                        if (fileheader[0] == 'M' && fileheader[1] == 'Z') //this is a exe, and may or may not have a cap inside
                         {
                             //we need to look through the signed file for the CAP signature.
                             
@@ -618,10 +618,10 @@ if (ts != null)
                                 }
                             }
                         }
-                        else if (ExtractFileTypeb[0] == 'm' && ExtractFileTypeb[1] == 'f' && ExtractFileTypeb.Length > 151552) //qcfm signature
+                        else if (fileheader[0] == 'm' && fileheader[1] == 'f' && fileheader.Length > 151552) //qcfm signature
                         {
                             //qcfm
-                            tempEFI = GetQCFMHeaders(tempEFI, ExtractFileTypeb);
+                            tempEFI = GetQCFMHeaders(tempEFI, fileheader);
                             // The OS info is read here only when the qcfm headers have not already
                             // supplied a build date.
                             if (tempEFI.qcfmPartitions.Contains(8) && string.IsNullOrEmpty(tempEFI.SystemBuildDate))
@@ -634,14 +634,14 @@ if (ts != null)
                                     tempEFI.SystemBuildTime = System.Text.ASCIIEncoding.ASCII.GetString(b1, 92, 8);
                                     tempEFI.SystemHardwareID = System.BitConverter.ToInt32(b1, 168).ToString("X8");
                                     tempEFI.SystemOSAddress = System.BitConverter.ToInt32(b1, 4).ToString("X8");
-                                    Int32 b156 = b1[174];
-                                    b156 >>= 3;
-                                    Int32 b157 = b1[174];
-                                    Int32 b1582 = System.BitConverter.ToInt16(b1, 172);
-                                    b1582 &= 0xE000;
-                                    b1582 >>= 13;
-                                    b157 = (b157 & 0x07) << 2 | b1582;
-                                    tempEFI.SystemOSVersion = new Version(b1[175], b156, b157, System.BitConverter.ToInt16(b1, 172) & 0x1FFF);
+                                    Int32 minor = b1[174];
+                                    minor >>= 3;
+                                    Int32 build = b1[174];
+                                    Int32 buildhigh = System.BitConverter.ToInt16(b1, 172);
+                                    buildhigh &= 0xE000;
+                                    buildhigh >>= 13;
+                                    build = (build & 0x07) << 2 | buildhigh;
+                                    tempEFI.SystemOSVersion = new Version(b1[175], minor, build, System.BitConverter.ToInt16(b1, 172) & 0x1FFF);
                                 }
                             }
                             // The order matters: a file holding several partitions takes the first
@@ -668,22 +668,22 @@ if (ts != null)
                                 tempEFI.FileType = ExtractFileType.oscoresigned;
                             }
                         }
-                        else if (ExtractFileTypeb.Length > 4131 && ExtractFileTypeb[4128] == 'r' && ExtractFileTypeb[4129] == '-' && ExtractFileTypeb[4130] == 'c' && ExtractFileTypeb[4131] == '-')
+                        else if (fileheader.Length > 4131 && fileheader[4128] == 'r' && fileheader[4129] == '-' && fileheader[4130] == 'c' && fileheader[4131] == '-')
                         {
                             //rcfs signature
                             tempEFI.FileType = ExtractFileType.rcfs;
                         }
-                        else if (ExtractFileTypeb[0] == 0x03 && ExtractFileTypeb[1] == 0xCA && ExtractFileTypeb[2] == 0x76 && ExtractFileTypeb[3] == 0xE2)
+                        else if (fileheader[0] == 0x03 && fileheader[1] == 0xCA && fileheader[2] == 0x76 && fileheader[3] == 0xE2)
                         {
                             tempEFI.FileType = ExtractFileType.pinlist;
                             tempEFI.PINListSegment = -1;
                         }
-                        else if (ExtractFileTypeb[0] == 0xeb && ExtractFileTypeb[1] == 0x10 && ExtractFileTypeb[2] == 0x90 && ExtractFileTypeb[3] == 0x00)
+                        else if (fileheader[0] == 0xeb && fileheader[1] == 0x10 && fileheader[2] == 0x90 && fileheader[3] == 0x00)
                         {
                             tempEFI.FileType = ExtractFileType.QNXFileSystem;
                             tempEFI.qcfmDebrickOSStart = 0;
                         }
-                        else if (ExtractFileTypeb[0] == 0x50 && ExtractFileTypeb[1] == 0x4b)
+                        else if (fileheader[0] == 0x50 && fileheader[1] == 0x4b)
                         {
                             //probably a zip file?
                             if (Path.GetExtension(filename) == ".bar")

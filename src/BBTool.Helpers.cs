@@ -643,9 +643,9 @@ namespace ValdaTra
 
                 }
             }
-            catch (Exception eqe)
+            catch (Exception ex)
             {
-                SetStatus("Could not open file: " + eqe.Message);
+                SetStatus("Could not open file: " + ex.Message);
             }
         }
 
@@ -719,22 +719,22 @@ namespace ValdaTra
             try
             {
                 //check for available disk space
-                DriveInfo driveInfos = new DriveInfo(AppDomain.CurrentDomain.BaseDirectory);
+                DriveInfo driveInfo = new DriveInfo(AppDomain.CurrentDomain.BaseDirectory);
                 // A shortfall of more than 20% prompts, since compression may make up for it, and
                 // No stops the backup. The hard stop below only runs when free
                 // space is at least 80% of the total.
-                if (driveInfos.AvailableFreeSpace < (totalsize * 0.80))
+                if (driveInfo.AvailableFreeSpace < (totalsize * 0.80))
                 {
-                    if (MessageBox.Show(string.Format("May not be enough disk space, however it may complete without problems due to compression.  {0:0,0} required, {1:0,0} available.  Do you wish to try?", totalsize, driveInfos.AvailableFreeSpace), "May not be enough disk space", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+                    if (MessageBox.Show(string.Format("May not be enough disk space, however it may complete without problems due to compression.  {0:0,0} required, {1:0,0} available.  Do you wish to try?", totalsize, driveInfo.AvailableFreeSpace), "May not be enough disk space", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     {
                         SetStatus("Backup not started", false);
                         return;
                     }
                 }
                 else
-                    if (driveInfos.AvailableFreeSpace < totalsize)
+                    if (driveInfo.AvailableFreeSpace < totalsize)
                     {
-                        SetStatus(string.Format("Not enough disk space to backup{0}{1} required, {2} available", Environment.NewLine, totalsize, driveInfos.AvailableFreeSpace), false);
+                        SetStatus(string.Format("Not enough disk space to backup{0}{1} required, {2} available", Environment.NewLine, totalsize, driveInfo.AvailableFreeSpace), false);
                         return;
                     }
             }
@@ -752,20 +752,20 @@ namespace ValdaTra
             string filename = string.Format("BLACKBERRY-{0} ({1:MM-dd-yyyy}).bbb", p.DevicePin.Substring(4, 4).ToUpper(), DateTime.Now);
 
             string filenametosave = Path.Combine(saveLocation, filename);
-            string jusfilename = filename;
+            string justfilename = filename;
             int z = 1;
             // Adds -1, -2, and so on before ".bbb" until the suggested name is unused.
             while (File.Exists(filenametosave))
             {
-                jusfilename = filename.Replace(").bbb", String.Format(")-{0}.bbb", z++));
-                filenametosave = Path.Combine(saveLocation, jusfilename);
+                justfilename = filename.Replace(").bbb", String.Format(")-{0}.bbb", z++));
+                filenametosave = Path.Combine(saveLocation, justfilename);
             }
             var savefiledialog = new SaveFileDialog();
             if (Directory.Exists(saveLocation))
                 savefiledialog.InitialDirectory = saveLocation;
             savefiledialog.CheckPathExists = true;
             savefiledialog.OverwritePrompt = true;
-            savefiledialog.FileName = jusfilename;
+            savefiledialog.FileName = justfilename;
             savefiledialog.CheckFileExists = false;
             savefiledialog.Filter = "BlackBerry Backups|*.bbb|All|*.*";
             savefiledialog.Title = "Select file to save backup to";
@@ -804,8 +804,8 @@ namespace ValdaTra
                         await p.StartBackup(archive);
                         // The manifest is written after StartBackup fills the archive and is
                         // stored uncompressed; the archive is finalised when its using block ends.
-                        ZipArchiveEntry readmeEntry = archive.CreateEntry("Manifest.xml", CompressionLevel.NoCompression);
-                        using (var writer = new StreamWriter(readmeEntry.Open()))
+                        ZipArchiveEntry manifestEntry = archive.CreateEntry("Manifest.xml", CompressionLevel.NoCompression);
+                        using (var writer = new StreamWriter(manifestEntry.Open()))
                         {
                             writer.Write(xmlbegin);
                             writer.Write(sb.ToString());

@@ -43,14 +43,14 @@ namespace ValdaTra
                 {
                     this.p.GetDeviceProperties();
                     List<string> installedversions = new List<string>();
-                    XmlDocument trprops = new XmlDocument();
-                    trprops.LoadXml(this.p.DeviceProperties);
+                    XmlDocument deviceprops = new XmlDocument();
+                    deviceprops.LoadXml(this.p.DeviceProperties);
                     // A malformed or missing element in any application node aborts the whole scan
                     // silently, leaving installedversions partly filled or empty; later checks
                     // then treat such apps as not installed.
                     try
                     {
-                        XmlNodeList devapps = trprops.SelectNodes("/RimTabletResponse/DynamicProperties/Applications/Application");
+                        XmlNodeList devapps = deviceprops.SelectNodes("/RimTabletResponse/DynamicProperties/Applications/Application");
                         foreach (XmlNode currentapp in devapps)
                         {
                             string appid = currentapp["Name"].InnerText;
@@ -119,7 +119,7 @@ namespace ValdaTra
                         }
                         try
                         {
-                            MemoryStream stommf = new MemoryStream();
+                            MemoryStream manifeststream = new MemoryStream();
                             using (ZipArchive barFileOrZip = ZipFile.OpenRead(fullPath))
                             {
                                 // An item with zipEntry set is a package nested inside an outer
@@ -137,7 +137,7 @@ namespace ValdaTra
                                         {
                                             if (entry.Name == "META-INF/MANIFEST.MF")
                                             {
-                                                ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zIn, stommf, new byte[4096]);
+                                                ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(zIn, manifeststream, new byte[4096]);
                                                 break;
                                             }
                                         }
@@ -152,17 +152,17 @@ namespace ValdaTra
                                     // root; if it does not, GetEntry returns null, and the
                                     // resulting exception is rethrown below as "Cannot use this
                                     // file", which ends the whole run.
-                                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(barFileOrZip.GetEntry("META-INF/MANIFEST.MF").Open(), stommf, new byte[4096]);
+                                    ICSharpCode.SharpZipLib.Core.StreamUtils.Copy(barFileOrZip.GetEntry("META-INF/MANIFEST.MF").Open(), manifeststream, new byte[4096]);
                                 }
                             }
                             // The manifest buffer is rewound before each parse because reading it
                             // leaves the position at the end; ParseManifest and
                             // ParseManifestPatchVer both read from this same stream.
-                            stommf.Seek(0L, SeekOrigin.Begin);
-                            StreamReader readFile = new StreamReader(stommf);
+                            manifeststream.Seek(0L, SeekOrigin.Begin);
+                            StreamReader readFile = new StreamReader(manifeststream);
                             string readFileAll = readFile.ReadToEnd();
                             bool ignorefile = false;
-                            string manifestPatchVersion = ParseManifestPatchVer(stommf);
+                            string manifestPatchVersion = ParseManifestPatchVer(manifeststream);
                             // A delta package only applies on top of the exact version it patches,
                             // so it is dropped unless that base "name-version" is already
                             // installed on the device.
@@ -195,10 +195,10 @@ namespace ValdaTra
                                         bool namematch = false;
                                         using (StringReader strReader = new StringReader(readFileAll))
                                         {
-                                            string testing;
-                                            while ((testing = strReader.ReadLine()) != null)
+                                            string manifestline;
+                                            while ((manifestline = strReader.ReadLine()) != null)
                                             {
-                                                if (testing.StartsWith("Package-Name: ") && testing.Contains(igitem2))
+                                                if (manifestline.StartsWith("Package-Name: ") && manifestline.Contains(igitem2))
                                                 {
                                                     namematch = true;
                                                     break;
@@ -226,8 +226,8 @@ namespace ValdaTra
                             }
                             if (upgradeonly)
                             {
-                                stommf.Seek(0L, SeekOrigin.Begin);
-                                if (!InstallerNewApp(installedversions, ParseManifest(stommf, null), false))
+                                manifeststream.Seek(0L, SeekOrigin.Begin);
+                                if (!InstallerNewApp(installedversions, ParseManifest(manifeststream, null), false))
                                 {
                                     stringBuilder.AppendLine(string.Format("Discarded {0} - older than already installed", listItem.FileName));
                                     osrejected.Add(listItem);
@@ -243,7 +243,7 @@ namespace ValdaTra
                                 // InstallerNewApp accepts it against the installed versions;
                                 // rejected ones are remembered so the user can still pick one
                                 // later.
-                                if (smartradioos && !InstallerNewApp(installedversions, ParseManifest(stommf, null), true))
+                                if (smartradioos && !InstallerNewApp(installedversions, ParseManifest(manifeststream, null), true))
                                 {
                                     stringBuilder.AppendLine(string.Format("Discarded {0} - Not a proper radio", listItem.FileName));
                                     radiorejected.Add(listItem);
@@ -265,7 +265,7 @@ namespace ValdaTra
                             }
                             if ((readFileAll.Contains(".signed") && readFileAll.Contains("Package-Description: System firmware")) || (readFileAll.Contains(".patch") && readFileAll.Contains("Patch-Package-Type: system") && readFileAll.Contains("Patch-Package-Name: com.qnx.")))
                             {
-                                if (smartradioos && !InstallerNewApp(installedversions, ParseManifest(stommf, null), true))
+                                if (smartradioos && !InstallerNewApp(installedversions, ParseManifest(manifeststream, null), true))
                                 {
                                     stringBuilder.AppendLine(string.Format("Discarded {0} - Not a proper OS", listItem.FileName));
                                     this.p.DebugPrint(string.Format("Discarded {0} - Not a proper OS", listItem.FileName));
@@ -317,19 +317,19 @@ namespace ValdaTra
                         if (os.Count > 1)
                         {
                             List<ListItem> processos = new List<ListItem>();
-                            foreach (ListItem cos in os)
+                            foreach (ListItem osfile in os)
                             {
-                                processos.Add(cos);
+                                processos.Add(osfile);
                             }
                             if (testmode)
                             {
                                 stringBuilder.AppendLine("TestMode - Multiple OS detected");
                             }
-                            foreach (ListItem rtos in processos)
+                            foreach (ListItem osfile in processos)
                             {
                                 if (testmode)
                                 {
-                                    stringBuilder.AppendLine(string.Format("TestMode - Removing {1} {0} ", rtos.FileName, rtos.FileType));
+                                    stringBuilder.AppendLine(string.Format("TestMode - Removing {1} {0} ", osfile.FileName, osfile.FileType));
                                 }
                             }
                             os.Clear();
@@ -349,11 +349,11 @@ namespace ValdaTra
                                         stringBuilder.AppendLine(string.Format("TestMode - Manually selected {1} {0} ", selfile.returnListItem.FileName, selfile.returnListItem.FileType));
                                     }
                                 }
-                                foreach (ListItem aos in processos)
+                                foreach (ListItem osfile in processos)
                                 {
-                                    if (aos != selfile.returnListItem)
+                                    if (osfile != selfile.returnListItem)
                                     {
-                                        osrejectedlocale.Add(aos);
+                                        osrejectedlocale.Add(osfile);
                                     }
                                 }
                             }
@@ -382,22 +382,22 @@ namespace ValdaTra
                         if (radio.Count > 1)
                         {
                             List<ListItem> processos = new List<ListItem>();
-                            foreach (ListItem singlerad in radio)
+                            foreach (ListItem radiofile in radio)
                             {
-                                if (singlerad.FileType == "radio")
+                                if (radiofile.FileType == "radio")
                                 {
-                                    processos.Add(singlerad);
+                                    processos.Add(radiofile);
                                 }
                             }
                             if (testmode)
                             {
                                 stringBuilder.AppendLine("TestMode - Multiple Radios detected");
                             }
-                            foreach (ListItem trad in processos)
+                            foreach (ListItem radiofile in processos)
                             {
                                 if (testmode)
                                 {
-                                    stringBuilder.AppendLine(string.Format("TestMode - Removing {1} {0} ", trad.FileName, trad.FileType));
+                                    stringBuilder.AppendLine(string.Format("TestMode - Removing {1} {0} ", radiofile.FileName, radiofile.FileType));
                                 }
                             }
                             radio.Clear();
@@ -417,11 +417,11 @@ namespace ValdaTra
                                         stringBuilder.AppendLine(string.Format("TestMode - Manually selected {1} {0} ", selfile.returnListItem.FileName, selfile.returnListItem.FileType));
                                     }
                                 }
-                                foreach (ListItem arad in processos)
+                                foreach (ListItem radiofile in processos)
                                 {
-                                    if (arad != selfile.returnListItem)
+                                    if (radiofile != selfile.returnListItem)
                                     {
-                                        radiorejected.Add(arad);
+                                        radiorejected.Add(radiofile);
                                     }
                                 }
                             }

@@ -241,9 +241,9 @@ namespace ValdaTra
                     catch { SetStatus("Error, cannot split this file", false); CancelCancel(); return; }
                 }
             }
-            catch (Exception eqe)
+            catch (Exception ex)
             {
-                SetStatus("Could not open file: " + eqe.Message);
+                SetStatus("Could not open file: " + ex.Message);
             }
         }
 

@@ -66,13 +66,13 @@ namespace ValdaTra {
                 // current value. It must already hold a list, because Count is read straight
                 // after.
                 if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ValdaTraDeviceListItem.xml"))) {
-                    using (var sr1 = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ValdaTraDeviceListItem.xml"))) {
-                        var xxs = new System.Xml.Serialization.XmlSerializer(typeof(List<DeviceListItem>));
-                        ListDeviceList = (List<DeviceListItem>)xxs.Deserialize(sr1);
+                    using (var sr = new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ValdaTraDeviceListItem.xml"))) {
+                        var serializer = new System.Xml.Serialization.XmlSerializer(typeof(List<DeviceListItem>));
+                        ListDeviceList = (List<DeviceListItem>)serializer.Deserialize(sr);
                     }
                 }
-            } catch (Exception eToo) {
-                p.DebugPrint("XML Deserialization error " + eToo.Message);
+            } catch (Exception ex) {
+                p.DebugPrint("XML Deserialization error " + ex.Message);
                 // if there's a problem serializing the data, just use the default
             }
 

@@ -31,7 +31,7 @@ namespace ValdaTra
         private CookieContainer cookies;
         public bool superdebug;
         public StringBuilder sbdebug;
-        private Timer t;
+        private Timer mononettimer;
         public bool isdeviceconnected;
         public bool isdeviceloggedin;
         public bool ispwrequired;
@@ -127,14 +127,14 @@ namespace ValdaTra
 
             ServicePointManager.ServerCertificateValidationCallback =
 
-            delegate (object param0, X509Certificate param1, X509Chain param2, System.Net.Security.SslPolicyErrors param3)
+            delegate (object sender, X509Certificate certificate, X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
             {
-                if (param3 == System.Net.Security.SslPolicyErrors.None)
+                if (sslPolicyErrors == System.Net.Security.SslPolicyErrors.None)
                 {
                     return true;
                 }
                 //the phone presents a self-signed certificate, accept it only for the connected phone
-                HttpWebRequest request = param0 as HttpWebRequest;
+                HttpWebRequest request = sender as HttpWebRequest;
                 IPAddress phone = ConnectedPhone;
                 return (request != null) && (phone != null) && (request.RequestUri.Host == phone.ToString());
             };
@@ -170,7 +170,7 @@ namespace ValdaTra
                 NetworkChange.NetworkAddressChanged += NetworkChange_NetworkAddressChanged;
                 neteventdone = true;
             }
-            else if ((!neteventdone) && (IsRunningOnMono()) && (t == null))
+            else if ((!neteventdone) && (IsRunningOnMono()) && (mononettimer == null))
             {
                 neteventdone = true;
                 InterfaceIPs = new List<IPAddress>();
@@ -184,8 +184,8 @@ namespace ValdaTra
                         }
                     }
                 }
-                t = new Timer(new TimerCallback(MonoNetChanged));
-                t.Change(4000, 0);
+                mononettimer = new Timer(new TimerCallback(MonoNetChanged));
+                mononettimer.Change(4000, 0);
             }
             Task.Run(() => { FindPhone(); });
         }
@@ -236,7 +236,7 @@ namespace ValdaTra
                 NetworkChange_NetworkAddressChanged(new object(), new EventArgs());
 
             }
-            t.Change(4000, 0);
+            mononettimer.Change(4000, 0);
         }
         private void NetworkChange_NetworkAddressChanged(object sender, EventArgs e)
         {
@@ -249,9 +249,9 @@ namespace ValdaTra
                 if ((ConnectedPhone == null) || (ConnectedPhone.Equals(DummyPhone)))
                 {
                     int loops = 2;
-                    for (int xx = 0; xx < loops; xx++)
+                    for (int attempt = 0; attempt < loops; attempt++)
                     {
-                        DebugPrint("NetChanged LookForNew" + xx);
+                        DebugPrint("NetChanged LookForNew" + attempt);
                         FindPhone();
                         if (!(ConnectedPhone == null))
                         {
@@ -1852,9 +1852,9 @@ namespace ValdaTra
             {
                 if (disposing)
                 {
-                    if (t != null)
+                    if (mononettimer != null)
                     {
-                        t.Dispose();
+                        mononettimer.Dispose();
                     }
                     NetworkChange.NetworkAddressChanged -= NetworkChange_NetworkAddressChanged;
                 }
