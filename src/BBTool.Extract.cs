@@ -283,9 +283,9 @@ using (MemoryStream msdir = new System.IO.MemoryStream())
                     // The comparison ignores case, matching how AllFiles and AllDirs are keyed.
                     if (Path.Combine(basedir, filenamedir).ToLower() == filename.ToLower())
                     {
-                        Stream msreturn = new MemoryStream();
+                        MemoryStream msreturn = new MemoryStream();
                         ExtractFile(entryinode, msreturn, br, EFI, SectorSize, StartPos, buffer);
-                        return (MemoryStream)msreturn;
+                        return msreturn;
                     }
                 }
             }
@@ -337,7 +337,7 @@ using (MemoryStream msdir = new System.IO.MemoryStream())
                     System.Collections.Generic.List<string> appfiles = new System.Collections.Generic.List<string>();
                     // The app's META-INF/MANIFEST.MF is fetched first, in search mode; it supplies
                     // the package name and the list of files to pack.
-                    using (MemoryStream ms = (MemoryStream)processdir(inodenum, Path.Combine(basedir, filenamedir), false, false, za, Path.Combine(basedir, filenamedir, "META-INF", "MANIFEST.MF"), null, br, buffer))
+                    using (MemoryStream ms = processdir(inodenum, Path.Combine(basedir, filenamedir), false, false, za, Path.Combine(basedir, filenamedir, "META-INF", "MANIFEST.MF"), null, br, buffer))
                     {
                         if (ms != null)
                         {
@@ -610,7 +610,7 @@ if (tasks != null)
                             
                             while (br1.BaseStream.Position < tempEFI.Size && br1.BaseStream.Position < 15E6)
                             {
-                                if (br1.ReadByte() == (Byte)156 && br1.ReadByte() == 213 && br1.ReadByte() == 197 && br1.ReadByte() == 151 &&
+                                if (br1.ReadByte() == 156 && br1.ReadByte() == 213 && br1.ReadByte() == 197 && br1.ReadByte() == 151 &&
                                     br1.ReadByte() == 156 && br1.ReadByte() == 213 && br1.ReadByte() == 197 && br1.ReadByte() == 151 &&
                                     br1.ReadByte() == 156 && br1.ReadByte() == 213 && br1.ReadByte() == 197 && br1.ReadByte() == 151)
                                 { //found the CAP header

@@ -363,7 +363,7 @@ namespace ValdaTra
                 {
 
                     List<string> IgnoreList = new List<string>();
-                    using (StreamReader sr = new StreamReader((Stream)File.OpenRead(GetListFileName(cbdeleteList.Text))))
+                    using (StreamReader sr = new StreamReader(File.OpenRead(GetListFileName(cbdeleteList.Text))))
                     {
                         while (sr.Peek() >= 0)
                         {
@@ -429,8 +429,7 @@ namespace ValdaTra
                 SetStatus("Must select list to delete");
                 return;
             }
-            DialogResult result = DialogResult.None;;
-            result = MessageBox.Show("Are you sure you wish to delete the list " + lbProfiles.SelectedItem.ToString() + "?", "Confirm Delete", MessageBoxButtons.YesNo);
+            DialogResult result = MessageBox.Show("Are you sure you wish to delete the list " + lbProfiles.SelectedItem.ToString() + "?", "Confirm Delete", MessageBoxButtons.YesNo);
 
 
             if (result == DialogResult.Yes)
@@ -488,7 +487,7 @@ namespace ValdaTra
             // the syntax help.
             if(File.Exists(filename)==false)
             {
-                using (StreamWriter sw = new StreamWriter((Stream)File.Create(filename)))
+                using (StreamWriter sw = new StreamWriter(File.Create(filename)))
                 {
                     sw.WriteLine("#This file contains a list of strings to look for in the BAR file MANIFEST.MF file package name.");
                     sw.WriteLine("#Lines starting with # are ignored as comments");
@@ -930,22 +929,13 @@ namespace ValdaTra
         /// </summary>
         public void RenamerLog(string line)
         {
-            MethodInvoker action = null;
-
             if (txtRenamerLog.InvokeRequired)
             {
-                if (action == null)
+                this.Invoke((MethodInvoker)delegate
                 {
-                    action = delegate
-                    {
-                        txtRenamerLog.Text = line + Environment.NewLine + txtRenamerLog.Text; ;
-                        txtRenamerLog.Refresh();
-
-                    };
-                }
-
-
-                this.Invoke(action);
+                    txtRenamerLog.Text = line + Environment.NewLine + txtRenamerLog.Text;
+                    txtRenamerLog.Refresh();
+                });
             }
             else
             {
@@ -978,7 +968,7 @@ namespace ValdaTra
               
                     // The old log is deleted first because OpenWrite does not truncate.
                     File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDebugLog.txt"));
-                    using (BinaryWriter sw = new BinaryWriter((Stream)File.OpenWrite(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDebugLog.txt"))))
+                    using (BinaryWriter sw = new BinaryWriter(File.OpenWrite(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DBBTDebugLog.txt"))))
                     {
 
                         sw.Write(UTF8Encoding.UTF8.GetBytes(p.sbdebug.ToString()));

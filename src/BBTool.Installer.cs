@@ -109,7 +109,7 @@ namespace ValdaTra
                         // Reports per-file progress as a percentage of the list: with 4 files, the
                         // third file reports (3/4)*100 = 75. The counter is pre-incremented so the
                         // last file reaches exactly 100.
-                        this.p_InstallerProgress(this, new ProgressEventArgs("Checking Files", (int)(((double)(++i) / (double)this.lbBarFiles.Items.Count) * 100), 0L, 1L, 0L, DateTime.Now));
+                        this.p_InstallerProgress(this, new ProgressEventArgs("Checking Files", (int)(((double)(++i) / this.lbBarFiles.Items.Count) * 100), 0L, 1L, 0L, DateTime.Now));
                         string fullPath = listItem.FullPath;
                         // Files that vanished since being added are skipped without a message and
                         // are not counted as skipped in the totals.
@@ -147,7 +147,6 @@ namespace ValdaTra
                                 {
                                     FileInfo info = new FileInfo(fullPath);
                                     listItem.filesize = info.Length;
-                                    info = null;
                                     // A plain package must contain META-INF/MANIFEST.MF at its
                                     // root; if it does not, GetEntry returns null, and the
                                     // resulting exception is rethrown below as "Cannot use this
@@ -515,7 +514,7 @@ namespace ValdaTra
                             // Waits until at least two seconds have passed since ConnectedTime
                             // before sending files. This blocks the calling thread while polling
                             // every 100 ms.
-                            while (this.p.ConnectedTime.AddSeconds((double)2) > DateTime.Now)
+                            while (this.p.ConnectedTime.AddSeconds(2) > DateTime.Now)
                             {
                                 Thread.Sleep(100);
                             }

@@ -294,7 +294,6 @@ namespace ValdaTra {
             bool selected = BackupFileList.SelectedItem != null;
             DeleteButton.Enabled = selected;
             if (selected) {
-                ListItem selectedItem = (ListItem)BackupFileList.SelectedItem;
                 btnRestoreBackup.Enabled = true;
             }
             btnCreateBackup.Enabled = p.isdeviceloggedin;

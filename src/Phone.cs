@@ -1646,7 +1646,7 @@ namespace ValdaTra
                             pct = (int)((100 * sent / filename.filesize) / 2);
                             if (pct != lastpct)
                             {
-                                InstallProgress(this, new ProgressEventArgs(filename.FileName, pct, filename.filesize, totalbytes, totalcompleted + (long)(sent / 2), InstallStartTime));
+                                InstallProgress(this, new ProgressEventArgs(filename.FileName, pct, filename.filesize, totalbytes, totalcompleted + sent / 2, InstallStartTime));
                                 lastpct = pct;
                             }
                         }
