@@ -336,9 +336,8 @@ namespace ValdaTra
         private async void DeleteAppsFromPhone_Click(object sender, EventArgs e)
         {
             List<string> DelAppList = new List<string>();
-            foreach (object obj in DeviceInstalledApps.CheckedItems)
+            foreach (ListViewItem lvi in DeviceInstalledApps.CheckedItems)
             {
-                ListViewItem lvi = (ListViewItem)obj;
                 ListItem it = (ListItem)lvi.Tag;
                 DelAppList.Add(it.packageid);
             }
