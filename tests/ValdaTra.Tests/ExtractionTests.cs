@@ -12,7 +12,7 @@ using static ValdaTra.Tests.FormHelpers;
 
 namespace ValdaTra.Tests {
 	/// <summary>
-	/// The File Extraction jobs on files in the layouts of GAPS.md section 6, made here:
+	/// File Extraction on files in the layouts the program reads, made here:
 	/// QNX6 images, "mfcq" signed images, an autoloader and a blitz zip.
 	/// </summary>
 	public class ExtractionTests {
