@@ -343,50 +343,43 @@ namespace ValdaTra
                         byte[] md5hash = new byte[1];
                         await Task.Run(() =>
                         {
-                            try
+                            using (BinaryReader reader = new BinaryReader(fs))
                             {
-                                using (BinaryReader reader = new BinaryReader(fs))
+                                reader.BaseStream.Seek(0L, SeekOrigin.Begin);
+                                long position = 0L;
+                                // The file is read in 4 MiB blocks, and the last block is
+                                // trimmed to what is left. A 10 MiB file is read as 4, 4 and 2
+                                // MiB.
+                                long blockSize = 4194304L;
+                                byte[] buffer = new byte[1];
+                                while (!Cancel && position < fs.Length)
                                 {
-                                    reader.BaseStream.Seek(0L, SeekOrigin.Begin);
-                                    long position = 0L;
-                                    // The file is read in 4 MiB blocks, and the last block is
-                                    // trimmed to what is left. A 10 MiB file is read as 4, 4 and 2
-                                    // MiB.
-                                    long blockSize = 4194304L;
-                                    byte[] buffer = new byte[1];
-                                    while (!Cancel && position < fs.Length)
+                                    blockSize = fs.Length - position < blockSize ? fs.Length - position : blockSize;
+                                    buffer = reader.ReadBytes((int)blockSize);
+                                    position += blockSize;
+                                    // Both hashes are fed from the same buffer in a single
+                                    // pass, so the file is read only once.
+                                    md5.TransformBlock(buffer, 0, buffer.Length, buffer, 0);
+                                    sha1.TransformBlock(buffer, 0, buffer.Length, buffer, 0);
+                                    if (progress != null)
                                     {
-                                        blockSize = fs.Length - position < blockSize ? fs.Length - position : blockSize;
-                                        buffer = reader.ReadBytes((int)blockSize);
-                                        position += blockSize;
-                                        // Both hashes are fed from the same buffer in a single
-                                        // pass, so the file is read only once.
-                                        md5.TransformBlock(buffer, 0, buffer.Length, buffer, 0);
-                                        sha1.TransformBlock(buffer, 0, buffer.Length, buffer, 0);
-                                        if (progress != null)
-                                        {
-                                            // The percentage is worked out from the stream
-                                            // position. After 4 MiB of a 10 MiB file it is 40.
-                                            progress.Report((int)(fs.Position * 100L / fs.Length));
-                                        }
+                                        // The percentage is worked out from the stream
+                                        // position. After 4 MiB of a 10 MiB file it is 40.
+                                        progress.Report((int)(fs.Position * 100L / fs.Length));
                                     }
-                                    // On cancel the hashes are never finalised. The !Cancel check
-                                    // below keeps the 1-byte placeholder arrays from being shown.
-                                    if (Cancel)
-                                    {
-                                        return;
-                                    }
-                                    // A zero-length final block finishes both hashes without
-                                    // adding data, which makes Hash readable.
-                                    md5.TransformFinalBlock(buffer, 0, 0);
-                                    sha1.TransformFinalBlock(buffer, 0, 0);
-                                    md5hash = md5.Hash;
-                                    sha1hash = sha1.Hash;
                                 }
-                            }
-                            catch
-                            {
-                                throw;
+                                // On cancel the hashes are never finalised. The !Cancel check
+                                // below keeps the 1-byte placeholder arrays from being shown.
+                                if (Cancel)
+                                {
+                                    return;
+                                }
+                                // A zero-length final block finishes both hashes without
+                                // adding data, which makes Hash readable.
+                                md5.TransformFinalBlock(buffer, 0, 0);
+                                sha1.TransformFinalBlock(buffer, 0, 0);
+                                md5hash = md5.Hash;
+                                sha1hash = sha1.Hash;
                             }
                         });
                         // A read error inside the task is rethrown by the await and reported by the
